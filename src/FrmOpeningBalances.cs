@@ -13,7 +13,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NortaBex.Classes;
-using FeroxDataLib.Accounting;
+using MelvinixDataLib.Accounting;
 
 namespace NortaBex
 {

@@ -7,8 +7,6 @@ namespace NortaBex
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Popup;
-    using DevExpress.XtraEditors.Calendar;
     using System.Security.Policy;
 
     /// <summary>

@@ -22,7 +22,7 @@ using DevExpress.XtraPrintingLinks;
 
 using NortaBex.Classes;
 
-using FeroxDataLib.Accounting;
+using MelvinixDataLib.Accounting;
 
 namespace NortaBex
 {

@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using FeroxDataLib.Accounting;
+using MelvinixDataLib.Accounting;
 using NortaBex.Classes;
 
 namespace NortaBex
@@ -380,7 +380,7 @@ namespace NortaBex
          catch (Exception ex) { AccUi.Error(this, Title, ex); return; }
          // This runs after the ledger post has succeeded. Names that fail to refresh are only
          // listed in the message, and the posting stands.
-         failed = AccJournalPosting.RefreshFeroxBalances(result.SubLedgerRows);
+         failed = AccJournalPosting.RefreshMelvinixBalances(result.SubLedgerRows);
 
          posted = true;
          // After a successful post, both tabs restart with one blank line each and both drafts are

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NortaBex.Classes;
-using NortaBex.Classes.GLAccounts;
+using static NortaBex.Classes.GLAccounts;
 using MelvinixDataLib.Accounting;
 
 namespace NortaBex

@@ -14,11 +14,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using FeroxDataLib.Accounting;
+using MelvinixDataLib.Accounting;
 using NortaBex.Classes;
-using NortaBex.Classes.Transactions;
+using static NortaBex.Classes.Transactions;
 
 namespace NortaBex
 {
@@ -382,7 +381,7 @@ namespace NortaBex
 
             // The ledger is posted; refreshing the customer/supplier balances is the part that follows.
             // Balances that could not be refreshed are reported on their own instead of failing the post.
-            var staleBalances = AccJournalPosting.RefreshFeroxBalances(result.SubLedgerRows);
+            var staleBalances = AccJournalPosting.RefreshMelvinixBalances(result.SubLedgerRows);
             string report = "Posted as batch " + string.Join(", ", result.BatchIds) + ".";
             if (result.SubLedgerRows.Count > 0)
                 report += string.Format(" {0} customer/supplier row(s) were written to Journal / SupplierJournal.", result.SubLedgerRows.Count);

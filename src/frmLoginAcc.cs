@@ -11,7 +11,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSplashScreen;
 using NortaBex.Classes;
 using MelvinixDataLib.Accounting;
 using System;

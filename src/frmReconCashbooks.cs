@@ -17,7 +17,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using NortaBex.Classes;
-using NortaBex.Classes.GLAccounts;
+using static NortaBex.Classes.GLAccounts;
 using MelvinixDataLib.Accounting;
 
 namespace NortaBex

@@ -4,8 +4,6 @@
  */
 using System;
 using MelvinixDataLib.Accounting;
-using MelvinixDataLib.TransactionDataManagement;
-using MelvinixDataLib.TransactionDataManagement.RecordTypes;
 
 namespace NortaBex.Classes
 {

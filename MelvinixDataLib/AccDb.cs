@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using MySqlConnector;
+
+namespace MelvinixDataLib.Accounting
+{
+    /// <summary>
+    /// The module's database: a MariaDB connection from the connection string "Accounting" in the
+    /// program's config file. Every call opens its own connection, because the screens call the
+    /// layer from worker threads too.
+    /// </summary>
+    internal static class AccDb
+    {
+        private static readonly object schemaLock = new object();
+        private static bool schemaChecked;
+
+        public static MySqlConnection Open()
+        {
+            var setting = ConfigurationManager.ConnectionStrings["Accounting"]
+                ?? throw new ConfigurationErrorsException("The connection string \"Accounting\" is missing from the config file.");
+            var cn = new MySqlConnection(setting.ConnectionString);
+            cn.Open();
+            lock (schemaLock)
+            {
+                if (!schemaChecked)
+                {
+                    // The script only creates what is missing, so a database from an older
+                    // version gets the newer tables and a new one gets its seed rows.
+                    using (var stream = typeof(AccDb).Assembly.GetManifestResourceStream("MelvinixDataLib.Schema.sql"))
+                    using (var reader = new StreamReader(stream))
+                    using (var cmd = new MySqlCommand(reader.ReadToEnd(), cn))
+                        cmd.ExecuteNonQuery();
+                    schemaChecked = true;
+                }
+            }
+            return cn;
+        }
+
+        /// <summary>A command whose values are the parameters @p0, @p1, ... in the order given.</summary>
+        public static MySqlCommand Command(MySqlConnection cn, string sql, params object[] values)
+        {
+            var cmd = new MySqlCommand(sql, cn);
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            return cmd;
+        }
+
+        public static List<T> Query<T>(string sql, Func<MySqlDataReader, T> map, params object[] values)
+        {
+            var rows = new List<T>();
+            using (var cn = Open())
+            using (var cmd = Command(cn, sql, values))
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read()) rows.Add(map(reader));
+            return rows;
+        }
+
+        public static int Execute(string sql, params object[] values)
+        {
+            using (var cn = Open())
+            using (var cmd = Command(cn, sql, values))
+                return cmd.ExecuteNonQuery();
+        }
+    }
+}
