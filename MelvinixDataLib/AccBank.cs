@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace MelvinixDataLib.Accounting
 {
@@ -7,134 +8,88 @@ namespace MelvinixDataLib.Accounting
     /// Bank and cash books, the cashbook, reconciliation and imported bank statements. A book is
     /// found by its Id or by its GL account number (one book per account).
     /// </summary>
-    public static class AccBank
+    public static partial class AccBank
     {
         // ---- Books ----
 
         /// <summary>The bank and cash books; inactive ones only when <paramref name="includeInactive"/>.</summary>
         public static List<AccBankAccountRow> ListBankAccounts(bool includeInactive)
         {
-            throw new NotImplementedException();
+            return AccDb.Query("SELECT * FROM AccBankAccounts" + (includeInactive ? "" : " WHERE Active = 1") + " ORDER BY Name",
+                r => new AccBankAccountRow
+                {
+                    Id = Convert.ToInt32(r["Id"]),
+                    Name = r.GetString("Name"),
+                    Category = r.GetString("Category"),
+                    AccountNumber = r.GetString("AccountNumber"),
+                    Institution = r.GetString("Institution"),
+                    InstitutionAccount = r.GetString("InstitutionAccount"),
+                    BranchName = r.GetString("BranchName"),
+                    BranchCode = r.GetString("BranchCode"),
+                    Description = r.GetString("Description"),
+                    Active = Convert.ToBoolean(r["Active"]),
+                    IsDefault = Convert.ToBoolean(r["IsDefault"])
+                });
         }
 
         /// <summary>Inserts (Id 0) or updates a book; saving a default clears the other defaults.</summary>
         public static void SaveBankAccount(AccBankAccountRow row)
         {
-            throw new NotImplementedException();
+            string name = (row.Name ?? "").Trim(), category = (row.Category ?? "").Trim().ToUpperInvariant();
+            if (name.Length == 0 || name.Length > 50)
+                throw new AccSetupException("A book's name must be 1 to 50 characters.");
+            if (category != "BANK" && category != "CASH")
+                throw new AccSetupException("A book is either BANK or CASH.");
+            if (string.IsNullOrWhiteSpace(row.AccountNumber))
+                throw new AccSetupException("Choose the GL account the " + name + " book posts to.");
+            var account = AccSetupDL.RequireAccount(row.AccountNumber);
+            if (!AccSetupDL.IsBankAccount(account))
+                throw new AccSetupException("The account " + account.AccountNumber + " is not marked as a bank account in the chart.");
+            if (row.IsDefault && !row.Active)
+                throw new AccSetupException("The default book must be active.");
+            var others = ListBankAccounts(true).Where(b => b.Id != row.Id).ToList();
+            // Supplier payments find their bank by name, and each book has its own GL account.
+            var sameName = others.FirstOrDefault(b => string.Equals(b.Name, name, StringComparison.OrdinalIgnoreCase));
+            if (sameName != null)
+                throw new AccSetupException("There is already a book named " + sameName.Name + ".");
+            var sameAccount = others.FirstOrDefault(b => string.Equals(b.AccountNumber, account.AccountNumber, StringComparison.OrdinalIgnoreCase));
+            if (sameAccount != null)
+                throw new AccSetupException("The account " + account.AccountNumber + " already belongs to the " + sameAccount.Name + " book.");
+
+            string Text(string text) => (text ?? "").Trim();
+            var values = new object[] { row.Id, name, category, account.AccountNumber, Text(row.Institution), Text(row.InstitutionAccount),
+                Text(row.BranchName), Text(row.BranchCode), Text(row.Description), row.Active, row.IsDefault };
+            using (var cn = AccDb.Open())
+            using (var tx = cn.BeginTransaction())
+            {
+                int Execute(string sql, params object[] parameters)
+                {
+                    using (var cmd = AccDb.Command(cn, sql, parameters))
+                    {
+                        cmd.Transaction = tx;
+                        return cmd.ExecuteNonQuery();
+                    }
+                }
+                // An update counts the matching row even when nothing in it changes.
+                if (Execute(row.Id == 0
+                    ? "INSERT INTO AccBankAccounts (Name, Category, AccountNumber, Institution, InstitutionAccount, BranchName, BranchCode,"
+                        + " Description, Active, IsDefault) VALUES (@p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)"
+                    : "UPDATE AccBankAccounts SET Name = @p1, Category = @p2, AccountNumber = @p3, Institution = @p4, InstitutionAccount = @p5,"
+                        + " BranchName = @p6, BranchCode = @p7, Description = @p8, Active = @p9, IsDefault = @p10 WHERE Id = @p0", values) == 0)
+                    throw new AccSetupException("The " + name + " book no longer exists.");
+                if (row.IsDefault)
+                    Execute("UPDATE AccBankAccounts SET IsDefault = 0 WHERE Name <> @p0", name);
+                tx.Commit();
+            }
         }
 
         /// <summary>Removes the book only; its GL account and ledger entries stay.</summary>
         public static void DeleteBankAccount(int id)
         {
-            throw new NotImplementedException();
-        }
-
-        // ---- Cashbook ----
-
-        /// <summary>
-        /// Posts the payments and receipts of a book, all or nothing. Rule failures throw
-        /// AccPostingException.
-        /// </summary>
-        public static AccJournalPostResult PostCashbook(int bookId, List<AccCashbookLine> lines, string user, bool canPostLocked)
-        {
-            throw new NotImplementedException();
-        }
-
-        // ---- Reconciliation ----
-
-        /// <summary>The ledger lines of the book's GL account in [from, to] with their reconciled tick.</summary>
-        public static List<AccReconLine> ListReconLines(string accountNumber, DateTime from, DateTime to)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>The reconciliation figures at the statement date.</summary>
-        public static AccReconSummary GetReconSummary(string accountNumber, DateTime statementDate)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Sets or clears the reconciled tick of ledger entries; refused for lines fixed by a saved statement.</summary>
-        public static void SetReconciled(IEnumerable<long> entryIds, bool reconciled, string user)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// Ticks ledger lines that match imported statement lines (same amount, within
-        /// <paramref name="dayWindow"/> days); returns the number matched.
-        /// </summary>
-        public static int AutoMatch(string accountNumber, DateTime from, DateTime to, string user, int dayWindow)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Stores the reconciliation statement; reconciled lines up to that date are then fixed.</summary>
-        public static void SaveReconStatement(string accountNumber, DateTime statementDate, decimal statementBalance, string user)
-        {
-            throw new NotImplementedException();
-        }
-
-        // ---- Bank statements ----
-
-        /// <summary>Everything a statement line can be mapped to (customer, supplier or GL account).</summary>
-        public static List<AccBankMappingRow> ListMappings()
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>The imported statement lines of the book dated in [from, to].</summary>
-        public static List<AccStatementLine> ListStatement(string accountNumber, DateTime from, DateTime to)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Parses OFX / QFX text (SGML 1.x or XML 2.x).</summary>
-        public static List<AccStatementImportLine> ParseOfx(string content)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Parses a CSV statement; lines that are skipped are added to <paramref name="warnings"/>.</summary>
-        public static List<AccStatementImportLine> ParseStatementCsv(string content, ref List<string> warnings)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// Stores the lines on the book as "Not mapped"; lines already on the statement are
-        /// counted in <paramref name="skipped"/>. Returns the number stored.
-        /// </summary>
-        public static int ImportStatement(int bookId, List<AccStatementImportLine> lines, out int skipped)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Maps the book's unmapped lines whose description was remembered; returns the number mapped.</summary>
-        public static int AutoMap(string accountNumber)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Maps one line to a target; returns 1, or 0 when refused.</summary>
-        public static int MapLine(int statementLineId, int mappingId, bool remember)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>Clears the mapping of a line (no-op when it has none).</summary>
-        public static void UnmapLine(int statementLineId)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// Posts each mapped line as a receipt (money in) or payment (money out); one result per
-        /// line, failures do not stop the others.
-        /// </summary>
-        public static List<AccStatementProcessResult> ProcessStatementLines(IEnumerable<int> lineIds, string user, bool canPostLocked)
-        {
-            throw new NotImplementedException();
+            // Imported statement lines hang on the book, so such a book is kept (it can be set inactive).
+            if (AccDb.Query("SELECT COUNT(*) FROM AccStatementLines WHERE BankAccountId = @p0", r => Convert.ToInt64(r[0]), id).First() > 0)
+                throw new AccSetupException("The book has imported statement lines and cannot be removed; set it inactive instead.");
+            AccDb.Execute("DELETE FROM AccBankAccounts WHERE Id = @p0", id);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using MySqlConnector;
 
 namespace MelvinixDataLib.Accounting
@@ -26,12 +27,13 @@ namespace MelvinixDataLib.Accounting
             {
                 if (!schemaChecked)
                 {
-                    // The script only creates what is missing, so a database from an older
-                    // version gets the newer tables and a new one gets its seed rows.
-                    using (var stream = typeof(AccDb).Assembly.GetManifestResourceStream("MelvinixDataLib.Schema.sql"))
-                    using (var reader = new StreamReader(stream))
-                    using (var cmd = new MySqlCommand(reader.ReadToEnd(), cn))
-                        cmd.ExecuteNonQuery();
+                    // The scripts (Schema/*.sql, in name order) only create what is missing, so a
+                    // database from an older version gets the newer tables and a new one its seed rows.
+                    var assembly = typeof(AccDb).Assembly;
+                    foreach (var name in assembly.GetManifestResourceNames().Where(n => n.StartsWith("MelvinixDataLib.Schema.")).OrderBy(n => n))
+                        using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
+                        using (var cmd = new MySqlCommand(reader.ReadToEnd(), cn))
+                            cmd.ExecuteNonQuery();
                     schemaChecked = true;
                 }
             }

@@ -55,5 +55,8 @@ namespace MelvinixDataLib.Accounting
 
         /// <summary>Why it cannot be posted.</summary>
         public string Message { get; set; }
+
+        /// <summary>The customer or supplier code (month-end items).</summary>
+        internal string Party { get; set; }
     }
 }

@@ -130,6 +130,10 @@ namespace MelvinixDataLib.Accounting
         public string EntityType { get; set; }
         public string EntityCode { get; set; }
 
+        /// <summary>On a VAT line: its tax type and the value excluding VAT (the VAT return reads both).</summary>
+        public int? TaxTypeId { get; set; }
+        public decimal VatBase { get; set; }
+
         /// <summary>
         /// Attaches a customer ("C") or supplier ("S"), so posting also writes the Journal /
         /// SupplierJournal row of that party.

@@ -119,10 +119,11 @@ namespace MelvinixDataLib.Accounting
         public string AccountType { get; set; }
         public string SubType { get; set; }
         public bool Active { get; set; }
+        /// <summary>"BANK" marks an account that bank and cash books post to.</summary>
         public string Flags { get; set; }
         public bool Postable { get; set; }
 
-        /// <summary>"DEBTORS", "CREDITORS", "INVENTORY", "VAT", "BANK", or null.</summary>
+        /// <summary>"DEBTORS", "CREDITORS", "INVENTORY", "VAT", or null.</summary>
         public string ControlType { get; set; }
     }
 
@@ -230,5 +231,15 @@ namespace MelvinixDataLib.Accounting
         public string Account { get; set; }
         public string AccountName { get; set; }
         public bool IncludesVat { get; set; }
+    }
+
+    /// <summary>An inventory group of the Melvinix tables with its own accounts; "" = the default.</summary>
+    public class AccInventoryGroupAccountRow
+    {
+        public string GroupCode { get; set; }
+        public string GroupName { get; set; }
+        public string SalesAccount { get; set; }
+        public string CostOfSalesAccount { get; set; }
+        public string InventoryAccount { get; set; }
     }
 }

@@ -11,4 +11,4 @@ fi
 mariadb -e "CREATE DATABASE IF NOT EXISTS \`$db\`;
     CREATE USER IF NOT EXISTS 'melvinix'@'localhost' IDENTIFIED BY 'melvinix';
     GRANT ALL PRIVILEGES ON \`$db\`.* TO 'melvinix'@'localhost';"
-mariadb "$db" < stubs/melvinix/melvinix.sql
+for script in stubs/melvinix/*.sql; do mariadb "$db" < "$script"; done

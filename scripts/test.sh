@@ -9,7 +9,9 @@ scripts/db.sh melvinix_test && mariadb -e "DROP DATABASE melvinix_test" && scrip
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 dll=tests/NortaBex.Tests/bin/Debug/net48/NortaBex.Tests.dll
 out=$(mktemp)
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -xml "$out.xml" "$@"
+# Mono's file dialogs stop on a message box when the desktop folder is missing.
+mkdir -p "$HOME/Desktop"
+MONO_IOMAP=all timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -xml "$out.xml" "$@"
 rc=$?
 read -r total failed errors skipped < <(python3 - "$out.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

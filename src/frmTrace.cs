@@ -52,6 +52,8 @@ namespace NortaBex
 
             if (batch != null)
             {
+                // Callers set only TraceNumber, so the reversal date offered is the batch's own.
+                Transaction.TransDate = batch.TxDate;
                 // Reversed-by is checked first, so a batch that both reverses and was reversed
                 // shows only the reversed-by note.
                 if (batch.ReversedByBatchId.HasValue)

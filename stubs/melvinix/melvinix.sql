@@ -37,6 +37,10 @@ CREATE TABLE IF NOT EXISTS SupplierJournal (
     Amount DECIMAL(15,2) NOT NULL
 );
 
+-- The accounting module marks the rows its own postings write (already in the GL) with their batch.
+ALTER TABLE Journal ADD COLUMN IF NOT EXISTS BatchId INT NULL;
+ALTER TABLE SupplierJournal ADD COLUMN IF NOT EXISTS BatchId INT NULL;
+
 -- Settings of the retail system by name, among them the current year's period dates.
 CREATE TABLE IF NOT EXISTS Parameters (
     Name NVARCHAR(50) NOT NULL PRIMARY KEY,

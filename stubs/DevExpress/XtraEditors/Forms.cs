@@ -40,8 +40,7 @@ namespace DevExpress.XtraEditors
                 : buttons == MessageBoxButtons.AbortRetryIgnore ? new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }
                 : new[] { DialogResult.OK };
             using (var form = new Form { Name = "XtraMessageBox", Text = caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog,
-                MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true,
-                AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12),
+                MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, Padding = new Padding(12),
                 StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent })
             {
                 var message = new Label { Name = "lblMessage", Text = text ?? "", AutoSize = true, MaximumSize = new Size(480, 0),
@@ -52,9 +51,13 @@ namespace DevExpress.XtraEditors
                     var button = new Button { Text = answers[i].ToString(), DialogResult = answers[i] };
                     row.Controls.Add(button);
                     if (i == (int)defaultButton / 256 % answers.Length) form.AcceptButton = button;
+                    if (i == answers.Length - 1) form.CancelButton = button;
                 }
                 form.Controls.Add(message);
                 form.Controls.Add(row);
+                // Sized from the text, as Mono's AutoSize does not size a form.
+                Size needed = message.GetPreferredSize(new Size(480, 0));
+                form.ClientSize = new Size(Math.Max(needed.Width, 90 * answers.Length) + 24, needed.Height + 72);
                 // Closing the window without a button gives the last answer (Cancel or No), or OK.
                 DialogResult result = owner == null ? form.ShowDialog() : form.ShowDialog(owner);
                 return Array.IndexOf(answers, result) >= 0 ? result : answers[answers.Length - 1];

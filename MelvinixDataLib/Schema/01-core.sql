@@ -40,6 +40,20 @@ CREATE TABLE IF NOT EXISTS AccReportCategories (
     `level` INT NOT NULL
 );
 
+-- The chart of accounts. Flags holds BANK for an account that bank and cash books post to.
+CREATE TABLE IF NOT EXISTS AccAccounts (
+    AccountNumber NVARCHAR(50) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(100) NOT NULL,
+    ParentAccount NVARCHAR(50) NULL,
+    ReportCategoryId INT NOT NULL,
+    AccountTypeId INT NOT NULL,
+    SubType NVARCHAR(50) NOT NULL DEFAULT '',
+    Active BIT NOT NULL DEFAULT 1,
+    Flags NVARCHAR(50) NOT NULL DEFAULT '',
+    Postable BIT NOT NULL DEFAULT 1,
+    ControlType NVARCHAR(20) NULL
+);
+
 INSERT IGNORE INTO AccAccountTypes (ID, Name, Description, FinancialCategory) VALUES
     (1, 'Assets', 'What the business owns', 'AST'),
     (2, 'Liabilities', 'What the business owes', 'LIA'),

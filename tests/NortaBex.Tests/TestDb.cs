@@ -1,0 +1,33 @@
+using System.Configuration;
+using MySqlConnector;
+
+namespace NortaBex.Tests
+{
+    /// <summary>Test data that the retail system or an earlier step would have written, set by plain SQL.</summary>
+    internal static class TestDb
+    {
+        public static void Execute(string sql, params object[] values) => Scalar(sql, values);
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var cn = new MySqlConnection(ConfigurationManager.ConnectionStrings["Accounting"].ConnectionString))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn))
+                {
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+
+        /// <summary>An accounting user with a password and only the rights named (all when none).</summary>
+        public static void User(string name, string password, bool active = true, params string[] rights)
+        {
+            MelvinixDataLib.Accounting.AccSetupDL.GetUser("master");   // creates the schema on a new database
+            Execute("DELETE FROM AccUserRights WHERE UserName = @p0", name);
+            Execute("INSERT INTO AccUserRights (UserName, Password, IsActive) VALUES (@p0, @p1, @p2)", name, password, active);
+            foreach (var right in rights) Execute("UPDATE AccUserRights SET " + right + " = 1 WHERE UserName = @p0", name);
+        }
+    }
+}
