@@ -61,10 +61,6 @@ namespace NortaBex.Tests
 
         private static int Book(string name) => AccBank.ListBankAccounts(true).Single(b => b.Name == name).Id;
 
-        /// <summary>The lines of the batches as "account debit credit [type:party]", by account.</summary>
-        private static string Lines(string where, params object[] values) => Convert.ToString(TestDb.Scalar(
-            "SELECT GROUP_CONCAT(CONCAT_WS(' ', l.AccountNumber, l.Debit, l.Credit, CONCAT(l.EntityType, ':', l.EntityCode)) ORDER BY l.AccountNumber, l.Debit, l.Credit " +
-            "SEPARATOR ', ') FROM AccBatches b JOIN AccBatchLines l ON l.BatchId = b.Id WHERE " + where, values));
 
         private static int Count(string sql, params object[] values) => Convert.ToInt32(TestDb.Scalar(sql, values));
 
@@ -90,15 +86,6 @@ namespace NortaBex.Tests
             Ui.Click((Control)form.AcceptButton);
         };
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 3000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
 
         private static List<T> Rows<T>(object form, string grid) => Ui.Get<GridControl>(form, grid).DataSource as List<T> ?? new List<T>();
 
@@ -125,7 +112,7 @@ namespace NortaBex.Tests
                 Assert.Equal("Post 2 payment(s) of 315.00 and 1 receipt(s) of 50.00 on CB Cash?", messages[0]);
                 int batch = int.Parse(messages[1].Replace("Posted as batch ", "").TrimEnd('.'));
                 Assert.Equal("CBCASH 0.00 115.00, CBCASH 0.00 200.00, CBCASH 50.00 0.00, CBCRED 200.00 0.00 S:CBS1, CBDEBT 0.00 50.00 C:CBC1, CBEXP 100.00 0.00, CBVATIN 15.00 0.00",
-                    Lines("b.Id = @p0", batch));
+                    TestDb.Lines("b.Id = @p0", batch));
                 Assert.Equal(-200m, Convert.ToDecimal(TestDb.Scalar("SELECT Amount FROM SupplierJournal WHERE BatchId = @p0", batch)));
                 Assert.Equal(-50m, Convert.ToDecimal(TestDb.Scalar("SELECT Amount FROM Journal WHERE BatchId = @p0", batch)));
                 Assert.Equal(TestDb.Scalar("SELECT SUM(Amount) FROM SupplierJournal WHERE SupplierNumber = 'CBS1'"), TestDb.Scalar("SELECT Balance FROM Suppliers WHERE Number = 'CBS1'"));
@@ -280,7 +267,7 @@ namespace NortaBex.Tests
                     Ui.Dialogs(() => Ui.Click(form, "btnProcess"), Answer(null)));
                 var fees = Rows<AccStatementLine>(form, "gcLines")[0];
                 Assert.Equal("Processed", fees.Status);
-                Assert.Equal("CBEXP 45.00 0.00, CBSTMT 0.00 45.00", Lines("b.Id = @p0", fees.BatchId));
+                Assert.Equal("CBEXP 45.00 0.00, CBSTMT 0.00 45.00", TestDb.Lines("b.Id = @p0", fees.BatchId));
 
                 Ui.Dialogs(() => Ui.Click(form, "btnExport"), Answer(xlsx));
                 Assert.True(System.IO.File.Exists(xlsx));
@@ -353,7 +340,7 @@ namespace NortaBex.Tests
             var results = AccBank.ProcessStatementLines(new[] { september, december }, User, true);
             Assert.Contains("is closed", results.Single(r => r.StatementLineId == december).Message);
             var posted = results.Single(r => r.StatementLineId == september);
-            Assert.Equal("CBCRED 60.00 0.00 S:CBS1, CBSTMT 0.00 60.00", Lines("b.Id = @p0", posted.BatchId));
+            Assert.Equal("CBCRED 60.00 0.00 S:CBS1, CBSTMT 0.00 60.00", TestDb.Lines("b.Id = @p0", posted.BatchId));
             Assert.Equal("CBS1", posted.SubLedgerRows.Single().EntityCode);
             Assert.Equal(new[] { "Processed", "Mapped" }, new[] { status(september), status(december) });
             Assert.Equal(0, AccBank.MapLine(september, supplier, false));
@@ -382,7 +369,7 @@ namespace NortaBex.Tests
                 int batch = int.Parse(messages[1].Replace("The opening balances were posted as batch ", "").TrimEnd('.'));
                 try
                 {
-                    Assert.Equal("CBCAP 0.00 2100.00, CBCRED 0.00 400.00 S:CBS1, CBDEBT 1000.00 0.00 C:CBC1, CBEXP 1500.00 0.00", Lines("b.Id = @p0 AND b.BatchType = 'OPENING'", batch));
+                    Assert.Equal("CBCAP 0.00 2100.00, CBCRED 0.00 400.00 S:CBS1, CBDEBT 1000.00 0.00 C:CBC1, CBEXP 1500.00 0.00", TestDb.Lines("b.Id = @p0 AND b.BatchType = 'OPENING'", batch));
                     Assert.Equal(0, Count("SELECT COUNT(*) FROM Journal WHERE BatchId = @p0", batch));
                     Assert.False(Ui.Get<SimpleButton>(form, "btnPost").Enabled);
                 }
@@ -413,7 +400,7 @@ namespace NortaBex.Tests
             int batch = AccOpeningBalances.Post(plan, true, User, true);
             try
             {
-                Assert.Equal("CBCAP 0.00 2300.00, CBCRED 0.00 400.00 S:CBS1, CBDEBT 1000.00 0.00 C:CBC1, CBEXP 1500.00 0.00, CBSUSP 200.00 0.00", Lines("b.Id = @p0", batch));
+                Assert.Equal("CBCAP 0.00 2300.00, CBCRED 0.00 400.00 S:CBS1, CBDEBT 1000.00 0.00 C:CBC1, CBEXP 1500.00 0.00, CBSUSP 200.00 0.00", TestDb.Lines("b.Id = @p0", batch));
                 Assert.Contains(AccOpeningBalances.Prepare(lines, Cutover).Checks, c => c.Message.StartsWith("The opening balances were already posted as batch " + batch));
             }
             finally
@@ -442,15 +429,15 @@ namespace NortaBex.Tests
                 {
                     Func<bool> idle = () => !Ui.Get<bool>(form, "busy");
                     Assert.NotNull(Ui.Get<string>(form, "pgRestore"));
-                    Ui.Dialogs(() => { form.Show(); Application.DoEvents(); WaitFor(idle); });
+                    Ui.Dialogs(() => { form.Show(); Application.DoEvents(); Ui.WaitFor(idle); });
                     Ui.Get<DateEdit>(form, "dteUpTo").DateTime = new DateTime(2026, 2, 28);
-                    Assert.Empty(Ui.Dialogs(() => { Ui.Click(form, "btnRead"); WaitFor(() => Ui.Get<AccLexproPlan>(form, "plan") != null && idle()); },
+                    Assert.Empty(Ui.Dialogs(() => { Ui.Click(form, "btnRead"); Ui.WaitFor(() => Ui.Get<AccLexproPlan>(form, "plan") != null && idle()); },
                         Answer(Path.Combine(Lexpro, "lexpro.backup"))));
                     var plan = Ui.Get<AccLexproPlan>(form, "plan");
                     Assert.Equal(new object[] { 19, 8, 1, 0.50m, "CBSUSP" }, new object[] { plan.StagedLines, plan.TracesToImport, plan.UnbalancedTraces, plan.UnbalancedNet, plan.SuspenseAccount });
                     Assert.Empty(plan.Checks);
 
-                    var messages = Ui.Dialogs(() => { Ui.Click(form, "btnImport"); WaitFor(() => Rows<AccLexproTbRow>(form, "gcTb").Count > 0 && idle()); }, Answer(null));
+                    var messages = Ui.Dialogs(() => { Ui.Click(form, "btnImport"); Ui.WaitFor(() => Rows<AccLexproTbRow>(form, "gcTb").Count > 0 && idle()); }, Answer(null));
                     Assert.StartsWith("Import 8 Lexpro postings dated up to 2026-02-28?", messages.Single());
                     var results = Ui.Get<GridControl>(form, "gcResults").DataSource as List<AccLexproPeriodResult>;
                     Assert.Equal(new object[] { 8, 1, -0.50m }, new object[] { results.Sum(r => r.Batches), results.Sum(r => r.SuspenseLines), results.Sum(r => r.SuspenseAmount) });
@@ -459,7 +446,7 @@ namespace NortaBex.Tests
                         .Select(r => r.AccountNumber + " " + r.Difference)));
                     Assert.Equal(41823.00m, tb.Single(r => r.AccountNumber == "1000/000").NortaBex);
 
-                    Ui.Dialogs(() => { Ui.Click(form, "btnClear"); WaitFor(() => !AccLexproImport.HasStage() && idle()); }, Answer(null));
+                    Ui.Dialogs(() => { Ui.Click(form, "btnClear"); Ui.WaitFor(() => !AccLexproImport.HasStage() && idle()); }, Answer(null));
                 }
             }
             finally

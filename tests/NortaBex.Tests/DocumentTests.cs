@@ -72,22 +72,9 @@ namespace NortaBex.Tests
 
         private static IAccPostingRule Rule(string name) => AccPostingRunner.Rules.Single(r => r.Name == name);
 
-        /// <summary>The batch's lines as "account debit credit [type:party]", by account.</summary>
-        private static string Lines(string where, params object[] values) => Convert.ToString(TestDb.Scalar(
-            "SELECT GROUP_CONCAT(CONCAT_WS(' ', l.AccountNumber, l.Debit, l.Credit, CONCAT(l.EntityType, ':', l.EntityCode)) ORDER BY l.AccountNumber, l.Debit " +
-            "SEPARATOR ', ') FROM AccBatches b JOIN AccBatchLines l ON l.BatchId = b.Id WHERE " + where, values));
 
         private static string Scalar(string sql) => Convert.ToString(TestDb.Scalar(sql));
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 3000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
 
         private static void Yes(Form box)
         {
@@ -107,7 +94,7 @@ namespace NortaBex.Tests
                 Ui.Get<DateEdit>(form, "deTo").DateTime = new DateTime(2091, 5, 31);
                 Func<List<AccDocumentStatus>> rows = () => Ui.Get<GridControl>(form, "gcDocuments").DataSource as List<AccDocumentStatus> ?? new List<AccDocumentStatus>();
                 Ui.Click(form, "btnShow");
-                WaitFor(() => rows().Count == 2);
+                Ui.WaitFor(() => rows().Count == 2);
                 Assert.Equal(new[] { "Ready to post", "Cannot post" }, rows().Select(r => r.Status));
                 Assert.Contains("DCX9", rows()[1].Message);
                 Assert.Contains("1 ready, 1 cannot be posted", Ui.Get<LabelControl>(form, "lblSummary").Text);
@@ -118,11 +105,11 @@ namespace NortaBex.Tests
                 var messages = Ui.Dialogs(() =>
                 {
                     Ui.Click(form, "btnPost");
-                    WaitFor(() => rows().FirstOrDefault()?.Status == "Posted" && !Ui.Get<BackgroundWorker>(form, "worker").IsBusy);
+                    Ui.WaitFor(() => rows().FirstOrDefault()?.Status == "Posted" && !Ui.Get<BackgroundWorker>(form, "worker").IsBusy);
                 }, Yes);
                 Assert.Equal(new[] { "Post 1 document(s) to the ledger?", "1 posted." }, messages);
                 Assert.Equal("Cannot post", rows()[1].Status);
-                Assert.Equal("DCDEBT 23.00 0.00 C:DCC1", Lines("b.Id = @p0 AND l.EntityType IS NOT NULL", rows()[0].BatchId));
+                Assert.Equal("DCDEBT 23.00 0.00 C:DCC1", TestDb.Lines("b.Id = @p0 AND l.EntityType IS NOT NULL", rows()[0].BatchId));
             }
         }
 
@@ -138,10 +125,10 @@ namespace NortaBex.Tests
                 Assert.Empty(Ui.Dialogs(() =>
                 {
                     Ui.Click(form, "btnRun");
-                    WaitFor(() => Ui.Get<SimpleButton>(form, "btnRun").Enabled);
+                    Ui.WaitFor(() => Ui.Get<SimpleButton>(form, "btnRun").Enabled);
                 }));
                 Assert.Contains("Last run:", Ui.Get<LabelControl>(form, "lblStatus").Text);
-                Assert.Equal("DCDEBT 0.00 80.00 C:DCC1, DCTILL 80.00 0.00", Lines("b.SourceTable = 'Receipts' AND b.SourceKey = 'DCR-G1'"));
+                Assert.Equal("DCDEBT 0.00 80.00 C:DCC1, DCTILL 80.00 0.00", TestDb.Lines("b.SourceTable = 'Receipts' AND b.SourceKey = 'DCR-G1'"));
                 var error = Assert.Single((List<AccPostingErrorRow>)Ui.Get<GridControl>(form, "gcErrors").DataSource, e => e.DocKey == "DCP-G1");
                 Assert.Equal("Supplier payments", error.DocType);
                 Assert.Equal("There is no bank or cash book named 'DC No Such Bank' (Bank and Cash Books).", error.Message);
@@ -164,7 +151,7 @@ namespace NortaBex.Tests
                 var messages = Ui.Dialogs(() => Ui.Click(form, "btnImport"), Yes);
                 Assert.StartsWith("Post 2 expired gift card(s)", messages[0]);
                 int batch = int.Parse(messages[1].Replace("Posted as batch ", "").TrimEnd('.'));
-                Assert.Equal("DCGCL 25.00 0.00, DCGCL 50.00 0.00, DCGCX 0.00 75.00", Lines("b.Id = @p0", batch));
+                Assert.Equal("DCGCL 25.00 0.00, DCGCL 50.00 0.00, DCGCX 0.00 75.00", TestDb.Lines("b.Id = @p0", batch));
                 Assert.Empty(cards());
                 Assert.Equal(new[] { "There are no expired gift cards to post for this date." }, Ui.Dialogs(() => Ui.Click(form, "btnImport")));
                 Assert.Throws<AccPostingException>(() => AccGiftCards.PostExpired(new DateTime(2091, 3, 31), User, false));
@@ -198,7 +185,7 @@ namespace NortaBex.Tests
             Configure();
             string key = Scalar(document);
             AccDocuments.PostOne(Rule(rule), key, Cutover, User, false);
-            Assert.Equal(lines, Lines("b.SourceTable = @p0 AND b.SourceKey = @p1", table, key));
+            Assert.Equal(lines, TestDb.Lines("b.SourceTable = @p0 AND b.SourceKey = @p1", table, key));
             // The retail system keeps the party's own journal row; posting adds none.
             Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM AccBatches b JOIN (SELECT BatchId FROM Journal UNION ALL SELECT BatchId FROM SupplierJournal) j " +
                 "ON j.BatchId = b.Id WHERE b.SourceTable = @p0 AND b.SourceKey = @p1", table, key));

@@ -74,15 +74,6 @@ namespace NortaBex.Tests
         private static TextEdit Editor(Control c) =>
             c.Controls.OfType<TextEdit>().FirstOrDefault() ?? c.Controls.Cast<Control>().Select(Editor).FirstOrDefault(e => e != null);
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 2000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
 
         private static string Scalar(string sql, params object[] values) => Convert.ToString(TestDb.Scalar(sql, values), CultureInfo.InvariantCulture);
 
@@ -227,14 +218,14 @@ namespace NortaBex.Tests
                 using (var form = new frmMonthEnd { PeriodId = period.Id })
                 {
                     form.Show();
-                    WaitFor(() => Ui.Get<List<AccMonthEndItem>>(form, "items") != null);
+                    Ui.WaitFor(() => Ui.Get<List<AccMonthEndItem>>(form, "items") != null);
                     var items = Ui.Get<List<AccMonthEndItem>>(form, "items");
                     Assert.Contains(items, i => i.Area == "GL batches that do not balance" && i.Document == "Batch " + batch && i.Amount == 10m);
                     Assert.Contains(items, i => i.Area == "Earlier periods still open" && i.Date == new DateTime(2074, 1, 31));
 
                     var messages = Ui.Dialogs(() => Ui.Click(form, "btnLock"), f => Answer(f, "LG month end reason"));
                     Assert.Equal("Period 2 (2074-02-01 to 2074-02-28) is now locked.", messages.Last());
-                    WaitFor(() => Ui.Get<List<AccMonthEndItem>>(form, "items") != null);
+                    Ui.WaitFor(() => Ui.Get<List<AccMonthEndItem>>(form, "items") != null);
                 }
                 Assert.Equal("Locked", Period(2074, 2).Status);
                 string log = Scalar("SELECT Reason FROM AccPeriodLog WHERE PeriodId = @p0", period.Id);

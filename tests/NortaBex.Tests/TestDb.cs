@@ -21,6 +21,11 @@ namespace NortaBex.Tests
             }
         }
 
+        /// <summary>The lines of the batches found by where, as "account debit credit type:party", by account.</summary>
+        public static string Lines(string where, params object[] values) => System.Convert.ToString(Scalar(
+            "SELECT GROUP_CONCAT(CONCAT_WS(' ', l.AccountNumber, l.Debit, l.Credit, CONCAT(l.EntityType, ':', l.EntityCode)) ORDER BY l.AccountNumber, l.Debit, l.Credit " +
+            "SEPARATOR ', ') FROM AccBatches b JOIN AccBatchLines l ON l.BatchId = b.Id WHERE " + where, values));
+
         /// <summary>An accounting user with a password and only the rights named (all when none).</summary>
         public static void User(string name, string password, bool active = true, params string[] rights)
         {

@@ -58,6 +58,17 @@ namespace NortaBex.Tests
             parent.Controls.OfType<T>().FirstOrDefault(c => c.Text == text)
             ?? parent.Controls.Cast<Control>().Select(c => Find<T>(c, text)).FirstOrDefault(c => c != null);
 
+        /// <summary>Lets the screen's message loop run until done holds (about half a minute at most).</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 3000 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
         /// <summary>Clicks the message box button with this text (e.g. "Yes", "No", "OK", "Cancel").</summary>
         public static void Press(Form messageBox, string button) =>
             Click(messageBox.Controls.OfType<FlowLayoutPanel>().First().Controls.Cast<Control>().First(b => b.Text == button));
