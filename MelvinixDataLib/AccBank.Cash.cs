@@ -188,10 +188,10 @@ namespace MelvinixDataLib.Accounting
             using (var cn = AccDb.Open())
             using (var tx = cn.BeginTransaction())
             {
-                var ledger = Read(cn, tx, "SELECT l.EntryId, b.TxDate, l.Debit, l.Credit " + AccountLines +
+                var ledger = AccLedger.Query(cn, tx, "SELECT l.EntryId, b.TxDate, l.Debit, l.Credit " + AccountLines +
                     "AND b.TxDate BETWEEN @p1 AND @p2 AND l.Reconciled = 0 ORDER BY b.TxDate, l.EntryId",
                     r => Tuple.Create(r.GetInt64(0), r.GetDateTime(1), r.GetDecimal(2), r.GetDecimal(3)), accountNumber, from.Date, to.Date);
-                var statement = Read(cn, tx, "SELECT Id, TxDate, MoneyIn, MoneyOut FROM AccStatementLines WHERE BankAccountId = @p0 AND Reconciled = 0 " +
+                var statement = AccLedger.Query(cn, tx, "SELECT Id, TxDate, MoneyIn, MoneyOut FROM AccStatementLines WHERE BankAccountId = @p0 AND Reconciled = 0 " +
                     "AND TxDate BETWEEN @p1 AND @p2 ORDER BY TxDate, Id",
                     r => Tuple.Create(r.GetInt32(0), r.GetDateTime(1), r.GetDecimal(2), r.GetDecimal(3)), book.Id, from.Date.AddDays(-dayWindow), to.Date.AddDays(dayWindow));
                 foreach (var line in ledger)
@@ -234,16 +234,6 @@ namespace MelvinixDataLib.Accounting
         {
             return ListBankAccounts(true).FirstOrDefault(b => string.Equals(b.AccountNumber, (accountNumber ?? "").Trim(), StringComparison.OrdinalIgnoreCase))
                 ?? throw new AccSetupException("No bank or cash book posts to account " + accountNumber + ".");
-        }
-
-        private static List<T> Read<T>(MySqlConnection cn, MySqlTransaction tx, string sql, Func<MySqlDataReader, T> map, params object[] values)
-        {
-            var rows = new List<T>();
-            using (var cmd = AccLedger.Command(cn, tx, sql, values))
-            using (var reader = cmd.ExecuteReader())
-                while (reader.Read())
-                    rows.Add(map(reader));
-            return rows;
         }
 
         // ---- Bank statements ----
@@ -435,7 +425,7 @@ namespace MelvinixDataLib.Accounting
             using (var cn = AccDb.Open())
             using (var tx = cn.BeginTransaction())
             {
-                var line = Read(cn, tx, "SELECT BankAccountId, Description, BatchId IS NULL AND Reconciled = 0 FROM AccStatementLines WHERE Id = @p0 FOR UPDATE",
+                var line = AccLedger.Query(cn, tx, "SELECT BankAccountId, Description, BatchId IS NULL AND Reconciled = 0 FROM AccStatementLines WHERE Id = @p0 FOR UPDATE",
                     r => Tuple.Create(r.GetInt32(0), r.GetString(1), Convert.ToInt32(r.GetValue(2)) == 1), statementLineId).FirstOrDefault()
                     ?? throw new AccSetupException("The statement line no longer exists.");
                 // Processed and matched lines are in the ledger already.

@@ -51,12 +51,8 @@ namespace MelvinixDataLib.Accounting
 
         public static List<T> Query<T>(string sql, Func<MySqlDataReader, T> map, params object[] values)
         {
-            var rows = new List<T>();
             using (var cn = Open())
-            using (var cmd = Command(cn, sql, values))
-            using (var reader = cmd.ExecuteReader())
-                while (reader.Read()) rows.Add(map(reader));
-            return rows;
+                return AccLedger.Query(cn, null, sql, map, values);
         }
 
         public static int Execute(string sql, params object[] values)

@@ -27,6 +27,16 @@ namespace MelvinixDataLib.Accounting
                 return cmd.ExecuteNonQuery();
         }
 
+        internal static List<T> Query<T>(MySqlConnection cn, MySqlTransaction tx, string sql, Func<MySqlDataReader, T> map, params object[] values)
+        {
+            var rows = new List<T>();
+            using (var cmd = Command(cn, tx, sql, values))
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    rows.Add(map(reader));
+            return rows;
+        }
+
         internal static object Scalar(MySqlConnection cn, MySqlTransaction tx, string sql, params object[] values)
         {
             using (var cmd = Command(cn, tx, sql, values))

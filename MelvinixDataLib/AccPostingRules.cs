@@ -324,12 +324,7 @@ namespace MelvinixDataLib.Accounting
 
         internal List<T> Query<T>(string sql, Func<MySqlDataReader, T> map, params object[] values)
         {
-            var rows = new List<T>();
-            using (var cmd = AccLedger.Command(Connection, Transaction, sql, values))
-            using (var reader = cmd.ExecuteReader())
-                while (reader.Read())
-                    rows.Add(map(reader));
-            return rows;
+            return AccLedger.Query(Connection, Transaction, sql, map, values);
         }
 
         /// <summary>The account set for a role (a default account of Options).</summary>
