@@ -57,6 +57,9 @@ namespace DevExpress.XtraEditors
                 form.Controls.Add(row);
                 // Sized from the text, as Mono's AutoSize does not size a form.
                 Size needed = message.GetPreferredSize(new Size(480, 0));
+                // Nor does it grow the label for wrapped lines, which then stay hidden.
+                message.AutoSize = false;
+                message.Height = needed.Height;
                 form.ClientSize = new Size(Math.Max(needed.Width, 90 * answers.Length) + 24, needed.Height + 72);
                 // Closing the window without a button gives the last answer (Cancel or No), or OK.
                 DialogResult result = owner == null ? form.ShowDialog() : form.ShowDialog(owner);
