@@ -642,6 +642,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column != null)
             {
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, converted));
+                // The handler may change other cells of the row (a name beside a number), which
+                // the real grid shows at once.
+                RefreshRow(handle);
             }
         }
 
