@@ -206,6 +206,9 @@ namespace MelvinixDataLib.Accounting
             public decimal Base;
         }
 
+        /// <summary>Batch types whose VAT is output tax (sales) and input tax (purchases), whichever side it is on.</summary>
+        private static readonly string[] OutputDocuments = { "INVOICE", "CREDITNOTE", "CLNT" }, InputDocuments = { "GRV", "SPLR" };
+
         private static List<VatLine> VatLines(DateTime from, DateTime to)
         {
             if (from.Date > to.Date)
@@ -224,11 +227,13 @@ namespace MelvinixDataLib.Accounting
                         Debit = r.GetDecimal(8), Credit = r.GetDecimal(9)
                     };
                     string input = r.GetString(10).Trim(), output = r.GetString(11).Trim();
-                    // The tax type's own account tells the side; with one account for both, a
-                    // credit is output tax and a debit input tax.
+                    // The tax type's own account tells the side; with one account for both, the
+                    // document does (a credit note's VAT reduces the output tax), else a credit is
+                    // output tax and a debit input tax.
                     bool onOutput = string.Equals(d.AccountNumber, output, StringComparison.OrdinalIgnoreCase);
                     bool onInput = string.Equals(d.AccountNumber, input, StringComparison.OrdinalIgnoreCase);
-                    bool isOutput = onOutput != onInput ? onOutput : d.Credit > d.Debit;
+                    bool isOutput = onOutput != onInput ? onOutput
+                        : OutputDocuments.Contains(d.BatchType) || !InputDocuments.Contains(d.BatchType) && d.Credit > d.Debit;
                     decimal vat = isOutput ? d.Credit - d.Debit : d.Debit - d.Credit;
                     return new VatLine { Detail = d, Output = isOutput, Vat = vat, Base = vat < 0m ? -d.TaxBase : d.TaxBase };
                 }, from.Date, to.Date);

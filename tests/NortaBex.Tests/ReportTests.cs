@@ -263,6 +263,25 @@ namespace NortaBex.Tests
         }
 
         [Fact]
+        public void VatReturnTab_WithOneVatAccountACreditNoteReducesTheOutputTax()
+        {
+            // Tax Setup offers the VAT control as both accounts; dated 2068 so no other test meets it.
+            int one = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number, " +
+                "EffectiveFrom, EffectiveTo) VALUES ('RP one account', 15, 'RPVAT', 'RPVAT', '2068-05-01', '2068-05-31'); SELECT LAST_INSERT_ID()"));
+            Batch(new DateTime(2068, 5, 14), "CREDITNOTE", "('RPSALES', 10, 0, NULL, NULL, NULL), ('RPVAT', 1.5, 0, " + one + ", 10, NULL), " +
+                "('RPDEBT', 0, 11.5, NULL, NULL, NULL)");
+            using (var form = Reports())
+            {
+                Dates(form, "dteVatFrom", new DateTime(2068, 5, 1), "dteVatTo", new DateTime(2068, 5, 31));
+                Assert.Empty(Ui.Dialogs(() => Ui.Click(form, "btnVatRefresh")));
+                var lines = Rows<AccVatReturnLine>(form, "gcVat");
+                var output = lines.Single(l => l.Line == "Output tax: RP one account");
+                Assert.Equal(new[] { -10m, -1.5m }, new[] { output.Base, output.Vat });
+                Assert.DoesNotContain(lines, l => l.Line == "Input tax: RP one account");
+            }
+        }
+
+        [Fact]
         public void MonthlyAnalysisTab_ShowsTheNetMovementPerPeriodOfTheYear()
         {
             using (var form = Reports())
