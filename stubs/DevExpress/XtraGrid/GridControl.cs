@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid
     {
         private object dataSource;
         private BaseView mainView;
+        private GridControl detail;
         private int initLevel;
 
         public GridControl()
@@ -69,7 +70,31 @@ namespace DevExpress.XtraGrid
                 mainView?.Detach();
                 mainView = value;
                 mainView?.Attach(this);
+                if (mainView is GridView view)
+                {
+                    view.FocusedRowChanged += (s, e) => ShowDetail();
+                }
             }
+        }
+
+        // The first detail level shows the focused row's relation in a pane below the rows, where
+        // the real grid opens the row in place.
+        private void ShowDetail()
+        {
+            GridLevelNode node = LevelTree.Nodes.FirstOrDefault();
+            if (node == null || !(node.LevelTemplate is GridView template))
+            {
+                return;
+            }
+            if (detail == null)
+            {
+                detail = new GridControl { Dock = DockStyle.Bottom, Height = 160 };
+                Controls.Add(detail);
+                Grid.BringToFront();
+                detail.MainView = template;
+            }
+            object row = View?.GetFocusedRow();
+            detail.DataSource = row?.GetType().GetProperty(node.RelationName)?.GetValue(row);
         }
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();

@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
-    // Detail levels are kept for the designer code; the stand-in shows master rows only.
+    // A detail level: the grid shows the first one's rows for the focused master row.
     public class GridLevelNode
     {
         public BaseView LevelTemplate { get; set; }
