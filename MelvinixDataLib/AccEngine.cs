@@ -42,7 +42,8 @@ namespace MelvinixDataLib.Accounting
                     Reference = reference,
                     Description = AccLedger.Cut("Reverses batch " + batchId + ": " + reason, 255)
                 };
-                using (var cmd = AccLedger.Command(cn, tx, "SELECT AccountNumber, Debit, Credit, Description, LineRef, EntityType, EntityCode " +
+                // A VAT line keeps its tax type and base, so the VAT return nets the two.
+                using (var cmd = AccLedger.Command(cn, tx, "SELECT AccountNumber, Debit, Credit, Description, LineRef, EntityType, EntityCode, TaxTypeId, VatBase " +
                     "FROM AccBatchLines WHERE BatchId = @p0 ORDER BY LineNumber", batchId))
                 using (var reader = cmd.ExecuteReader())
                     while (reader.Read())
@@ -54,7 +55,9 @@ namespace MelvinixDataLib.Accounting
                             Description = reader.IsDBNull(3) ? null : reader.GetString(3),
                             LineRef = reader.IsDBNull(4) ? null : reader.GetString(4),
                             EntityType = reader.IsDBNull(5) ? null : reader.GetString(5),
-                            EntityCode = reader.IsDBNull(6) ? null : reader.GetString(6)
+                            EntityCode = reader.IsDBNull(6) ? null : reader.GetString(6),
+                            TaxTypeId = reader.IsDBNull(7) ? (int?)null : reader.GetInt32(7),
+                            VatBase = reader.IsDBNull(8) ? 0m : reader.GetDecimal(8)
                         });
 
                 // Party rows are undone in Journal / SupplierJournal only when the original wrote them

@@ -52,7 +52,7 @@ namespace MelvinixDataLib.Accounting
                 Issue = string.Format(CultureInfo.InvariantCulture, "Period {0} ({1:yyyy-MM-dd} to {2:yyyy-MM-dd}) is still open.", p.PeriodNo, p.StartDate, p.EndDate)
             }));
             // The documents GL Processing has not posted yet and the unresolved posting errors.
-            items.AddRange(AccPostingRunner.OpenItems(from, to));
+            items.AddRange(AccPostingRunner.OpenItems(to));
             return items;
         }
 

@@ -81,11 +81,14 @@ namespace MelvinixDataLib.Accounting
             if (vat != 0m)
             {
                 string vatControl = c.Required(c.Config.VatControl, "VAT control");
+                // The base so far, signed as the VAT line was: a line going the other way (a discount) reduces it.
+                var line = batch.Lines.FirstOrDefault(l => l.EntityType == null && l.AccountNumber == vatControl);
+                decimal before = line == null ? 0m : Math.Sign(line.Debit - line.Credit) * line.VatBase;
                 Post(batch, vatControl, vat);
                 // The VAT line keeps its tax type and the value excluding VAT for the VAT return.
-                var line = batch.Lines.First(l => l.EntityType == null && l.AccountNumber == vatControl);
+                line = batch.Lines.First(l => l.EntityType == null && l.AccountNumber == vatControl);
                 line.TaxTypeId = type.Id;
-                line.VatBase += Math.Abs(excl);
+                line.VatBase = Math.Abs(before + excl);
             }
         }
     }

@@ -83,21 +83,20 @@ namespace MelvinixDataLib.Accounting
         }
 
         /// <summary>
-        /// The month-end open items of the documents dated from <paramref name="from"/> to
-        /// <paramref name="to"/>: those not posted yet (from the cutover date on) and the
-        /// unresolved posting errors.
+        /// The month-end open items of the documents dated up to <paramref name="to"/>: those
+        /// not posted yet (from the cutover date on) and the unresolved posting errors.
         /// </summary>
-        public static List<AccMonthEndItem> OpenItems(DateTime from, DateTime to)
+        public static List<AccMonthEndItem> OpenItems(DateTime to)
         {
-            var errors = AccDb.Query("SELECT DocType, DocKey, DocDate, Message FROM AccPostingErrors WHERE ResolvedOn IS NULL AND DocDate BETWEEN @p0 AND @p1"
+            var errors = AccDb.Query("SELECT DocType, DocKey, DocDate, Message FROM AccPostingErrors WHERE ResolvedOn IS NULL AND DocDate <= @p0"
                 + " ORDER BY DocType, DocDate, DocKey", r => new { Rule = r.GetString(0), Key = r.GetString(1), Date = r.GetDateTime(2), Message = r.GetString(3) },
-                from.Date, to.Date);
+                to.Date);
             var items = new List<AccMonthEndItem>();
             DateTime? cutover = AccSetupDL.GetConfig()?.CutoverDate;
             if (cutover.HasValue)
                 using (var cn = AccDb.Open())
                     foreach (AccPostingRule rule in rules)
-                        items.AddRange(Read(cn, rule, from.Date < cutover.Value ? cutover.Value : from.Date, to.Date, true, null)
+                        items.AddRange(Read(cn, rule, cutover.Value, to.Date, true, null)
                             .Where(d => !errors.Any(e => e.Rule == rule.Name && e.Key == d.DocKey))
                             .Select(d => new AccMonthEndItem
                             {

@@ -215,8 +215,9 @@ namespace MelvinixDataLib.Accounting
                 throw new AccSetupException("The From date is after the To date.");
             return AccDb.Query("SELECT b.TxDate, b.Id, b.BatchType, COALESCE(l.LineRef, b.Reference), COALESCE(l.Description, b.Description), " +
                 "l.AccountNumber, COALESCE(t.name, CONCAT('Tax type ', l.TaxTypeId)), COALESCE(l.VatBase, 0), l.Debit, l.Credit, " +
-                "COALESCE(t.input_account_number, ''), COALESCE(t.output_account_number, '') " +
+                "COALESCE(t.input_account_number, ''), COALESCE(t.output_account_number, ''), o.BatchType " +
                 "FROM AccBatchLines l JOIN AccBatches b ON b.Id = l.BatchId LEFT JOIN AccTaxTypes t ON t.id = l.TaxTypeId " +
+                "LEFT JOIN AccBatches o ON o.Id = b.ReversesBatchId " +
                 "WHERE l.TaxTypeId IS NOT NULL AND b.TxDate BETWEEN @p0 AND @p1 ORDER BY b.TxDate, b.Id, l.LineNumber",
                 r =>
                 {
@@ -229,11 +230,14 @@ namespace MelvinixDataLib.Accounting
                     string input = r.GetString(10).Trim(), output = r.GetString(11).Trim();
                     // The tax type's own account tells the side; with one account for both, the
                     // document does (a credit note's VAT reduces the output tax), else a credit is
-                    // output tax and a debit input tax.
+                    // output tax and a debit input tax. A reversal counts on the side of the batch
+                    // it reverses.
+                    bool reversal = !r.IsDBNull(12);
+                    string kind = reversal ? r.GetString(12) : d.BatchType;
                     bool onOutput = string.Equals(d.AccountNumber, output, StringComparison.OrdinalIgnoreCase);
                     bool onInput = string.Equals(d.AccountNumber, input, StringComparison.OrdinalIgnoreCase);
                     bool isOutput = onOutput != onInput ? onOutput
-                        : OutputDocuments.Contains(d.BatchType) || !InputDocuments.Contains(d.BatchType) && d.Credit > d.Debit;
+                        : OutputDocuments.Contains(kind) || !InputDocuments.Contains(kind) && (reversal ? d.Debit > d.Credit : d.Credit > d.Debit);
                     decimal vat = isOutput ? d.Credit - d.Debit : d.Debit - d.Credit;
                     return new VatLine { Detail = d, Output = isOutput, Vat = vat, Base = vat < 0m ? -d.TaxBase : d.TaxBase };
                 }, from.Date, to.Date);

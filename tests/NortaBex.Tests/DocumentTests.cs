@@ -189,6 +189,9 @@ namespace NortaBex.Tests
             // The retail system keeps the party's own journal row; posting adds none.
             Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM AccBatches b JOIN (SELECT BatchId FROM Journal UNION ALL SELECT BatchId FROM SupplierJournal) j " +
                 "ON j.BatchId = b.Id WHERE b.SourceTable = @p0 AND b.SourceKey = @p1", table, key));
+            // A VAT line's base is what its VAT is taken at: a GRV's discount reduces it.
+            Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM AccBatchLines l JOIN AccBatches b ON b.Id = l.BatchId JOIN AccTaxTypes t ON t.id = l.TaxTypeId " +
+                "WHERE b.SourceTable = @p0 AND b.SourceKey = @p1 AND ROUND(l.VatBase * t.amount / 100, 2) <> l.Debit + l.Credit", table, key));
         }
 
         [Fact]
@@ -217,12 +220,13 @@ namespace NortaBex.Tests
                 "VALUES ('DCS1', '2091-10-05', 'DC Later', 'DCJ-L', 12.00); SELECT LAST_INSERT_ID()");
             TestDb.Execute("INSERT INTO Receipts VALUES ('DCR-L1', 'DCC1', 'DCB1', '2091-10-06', 'Card', 30.00)");
 
-            Assert.Contains(AccPostingRunner.OpenItems(new DateTime(2091, 10, 1), new DateTime(2091, 10, 31)),
+            // Month End of a later period lists them too.
+            Assert.Contains(AccMonthEnd.OpenItems(new DateTime(2091, 11, 1), new DateTime(2091, 11, 30), null),
                 i => i.Area == "Documents GL Processing has not posted yet" && i.Document == "Receipt DCR-L1" && i.Party == "DCC1");
             var first = AccPostingRunner.Run(AccPostingRunner.Rules, Cutover, User, false, null);
             Assert.Equal(AccPostingRunner.Rules.Select(r => r.Name), first.FailedByRule.Keys);
             Assert.Contains(AccPostingRunner.ListErrors(false), e => e.DocType == "Supplier journals" && e.DocKey == row);
-            Assert.Contains(AccPostingRunner.OpenItems(new DateTime(2091, 10, 1), new DateTime(2091, 10, 31)),
+            Assert.Contains(AccMonthEnd.OpenItems(new DateTime(2091, 11, 1), new DateTime(2091, 11, 30), null),
                 i => i.Area == "Posting errors" && i.Document == "Supplier journal " + row);
 
             AccSetupDL.SaveJournalTemplate(new AccJournalTemplateRow { JournalType = "SPLR", Description = "DC Later", Account = "DCJNL" });
@@ -233,7 +237,7 @@ namespace NortaBex.Tests
             Assert.Equal(0, AccPostingRunner.Run(AccPostingRunner.Rules, Cutover, User, false, null).Posted);
             Assert.Equal("1 1", Scalar("SELECT CONCAT((SELECT COUNT(*) FROM AccBatches WHERE SourceTable = 'SupplierJournal' AND SourceKey = '" + row + "'), ' ', " +
                 "(SELECT COUNT(*) FROM AccBatches WHERE SourceTable = 'Receipts' AND SourceKey = 'DCR-L1'))"));
-            Assert.Empty(AccPostingRunner.OpenItems(new DateTime(2091, 10, 1), new DateTime(2091, 10, 31)));
+            Assert.DoesNotContain(AccPostingRunner.OpenItems(new DateTime(2091, 10, 31)), i => i.Document == "Receipt DCR-L1" || i.Document == "Supplier journal " + row);
         }
     }
 }

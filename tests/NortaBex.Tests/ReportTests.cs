@@ -282,6 +282,26 @@ namespace NortaBex.Tests
         }
 
         [Fact]
+        public void VatReturnTab_AReversedPaymentsVatCountsNoMore()
+        {
+            // A cashbook payment with its input VAT on the one VAT account, reversed in the same month.
+            int one = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number) " +
+                "VALUES ('RP reversed', 15, 'RPVAT', 'RPVAT'); SELECT LAST_INSERT_ID()"));
+            int id = Batch(new DateTime(2067, 1, 10), "CASHBOOK", "('RPEXP', 200, 0, NULL, NULL, NULL), ('RPVAT', 30, 0, " + one + ", 200, NULL), " +
+                "('RPBANK', 0, 230, NULL, NULL, NULL)");
+            AccEngine.Reverse(id, new DateTime(2067, 1, 20), User, "RP reversed", true);
+            using (var form = Reports())
+            {
+                Dates(form, "dteVatFrom", new DateTime(2067, 1, 1), "dteVatTo", new DateTime(2067, 1, 31));
+                Assert.Empty(Ui.Dialogs(() => Ui.Click(form, "btnVatRefresh")));
+                var lines = Rows<AccVatReturnLine>(form, "gcVat");
+                var input = lines.Single(l => l.Line == "Input tax: RP reversed");
+                Assert.Equal(new[] { 0m, 0m }, new[] { input.Base, input.Vat });
+                Assert.DoesNotContain(lines, l => l.Line == "Output tax: RP reversed");
+            }
+        }
+
+        [Fact]
         public void MonthlyAnalysisTab_ShowsTheNetMovementPerPeriodOfTheYear()
         {
             using (var form = Reports())
