@@ -278,18 +278,18 @@ namespace NortaBex
             this.gvSettings.CloseEditor();
             this.gvSettings.UpdateCurrentRow();
 
-            foreach (SettingRow row in this.settingRows)
-            {
-                // Every row is written back, including unchanged ones. Null becomes "", and " 4000
-                // " becomes "4000".
-                typeof(AccConfigInfo).GetProperty(row.Property).SetValue(this.config, (row.Account ?? "").Trim());
-            }
-            // The spin editor allows only whole numbers from 1 to 2, so the conversion yields 1 or
-            // 2.
-            this.config.VatPeriodMonths = Convert.ToInt32(this.spnVatMonths.Value);
-
             try
             {
+                foreach (SettingRow row in this.settingRows)
+                {
+                    // Every row is written back, including unchanged ones. Null becomes "", and " 4000
+                    // " becomes "4000".
+                    typeof(AccConfigInfo).GetProperty(row.Property).SetValue(this.config, (row.Account ?? "").Trim());
+                }
+                // The spin editor allows only whole numbers from 1 to 2, so the conversion yields 1 or
+                // 2. Inside the try, as config is still null when the first Reload failed.
+                this.config.VatPeriodMonths = Convert.ToInt32(this.spnVatMonths.Value);
+
                 // The whole config object is saved, and after success Reload re-reads it so the
                 // names and cutover label reflect what was stored.
                 AccSetupDL.SaveConfig(this.config);

@@ -283,11 +283,19 @@ namespace NortaBex
 
         private void UnmapSelected()
         {
-            // Unlike mapping, reconciled lines without a batch are unmapped too.
-            foreach (AccStatementLine line in SelectedLines().Where(l => !l.BatchId.HasValue))
+            try
             {
-                AccBank.UnmapLine(line.Id);
+                // Unlike mapping, reconciled lines without a batch are unmapped too.
+                foreach (AccStatementLine line in SelectedLines().Where(l => !l.BatchId.HasValue))
+                {
+                    AccBank.UnmapLine(line.Id);
+                }
             }
+            catch (Exception ex)
+            {
+                AccUi.Error(this, Title, ex);
+            }
+            // Reloads after a failure too, so the grid shows the lines that were unmapped.
             LoadLines();
         }
 

@@ -167,9 +167,6 @@ namespace NortaBex
             leSupplier = Lookup(AccQueries.ListSuppliers(), "Supplier");
 
             BindTab(gcPayments, repPayTax, payments);
-            // Set once the lookups and the payments grid are bound. From here on, closing the
-            // screen goes through the draft prompt.
-            loaded = true;
             BindTab(gcReceipts, repRecTax, receipts);
 
             // Drafts load before the blank rows are seeded, so a restored tab has no leading empty
@@ -177,6 +174,9 @@ namespace NortaBex
             LoadDrafts();
             if (payments.Count == 0) payments.Add(NewRow(null));
             if (receipts.Count == 0) receipts.Add(NewRow(null));
+            // Set once both grids are bound and the drafts are loaded. From here on, closing the
+            // screen goes through the draft prompt.
+            loaded = true;
          }
          catch (Exception ex) { AccUi.Error(this, Title, ex); }
       }

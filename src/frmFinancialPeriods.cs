@@ -36,7 +36,17 @@ namespace NortaBex
 
         private void frmFinancialPeriods_Load(object sender, EventArgs e) => LoadYears(null);
 
-        private void gvYears_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e) => LoadPeriods();
+        private void gvYears_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            try
+            {
+                LoadPeriods();
+            }
+            catch (Exception ex)
+            {
+                AccUi.Error(this, Title, ex);
+            }
+        }
 
         private void btnOpen_Click(object sender, EventArgs e) => SetStatus(AccPeriodStatus.Open);
         private void btnLock_Click(object sender, EventArgs e) => SetStatus(AccPeriodStatus.Locked);

@@ -12,6 +12,8 @@ namespace NortaBex
         {
             if (disposing && (components != null))
                 components.Dispose();
+            if (disposing)
+                boldFont?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -47,6 +47,8 @@ namespace NortaBex
         /// account names then show blank.
         /// </summary>
         Dictionary<string, string> accountNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        // made on the first paint of an edited cell and kept, so repaints make no new fonts
+        Font boldFont;
 
         /// <summary>
         /// Becomes true once any template is saved and is never reset.
@@ -165,7 +167,7 @@ namespace NortaBex
             if (e.Column == colProblem && row.HasProblem)
                 e.Appearance.ForeColor = Color.Firebrick;
             if (changed.Contains(row) && (e.Column == colAccount || e.Column == colIncludesVat))
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -269,7 +269,16 @@ namespace NortaBex
             if (accBankAccountRow == null)
                 return;
             // Re-read here so the confirmation quotes current store figures, not the label's.
-            AccReconSummary reconSummary = AccBank.GetReconSummary(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date);
+            AccReconSummary reconSummary;
+            try
+            {
+                reconSummary = AccBank.GetReconSummary(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date);
+            }
+            catch (Exception ex)
+            {
+                AccUi.Error((IWin32Window)this, Title, ex);
+                return;
+            }
             Decimal num = this.seStatementBalance.Value - reconSummary.ReconciledBalance;
             // The difference clause is left out when it is exactly zero, e.g. statement 500.00
             // against reconciled 480.00 adds ", a difference of 20.00".

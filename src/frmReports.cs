@@ -165,7 +165,7 @@ namespace NortaBex
         private void Preview(Func<XtraReport> build)
         {
             Cursor = Cursors.WaitCursor;
-            XtraReport report;
+            XtraReport report = null;
             try
             {
                 report = build();
@@ -173,6 +173,8 @@ namespace NortaBex
             }
             catch (Exception ex)
             {
+                // A report that was built but did not render is disposed here, as no preview takes it.
+                report?.Dispose();
                 AccUi.Error(this, Title, ex);
                 return;
             }

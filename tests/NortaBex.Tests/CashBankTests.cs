@@ -138,6 +138,18 @@ namespace NortaBex.Tests
             Assert.Null(AccQueries.GetDraft("CBRCPT", "cbdraft"));
             Assert.Null(AccQueries.GetDraft("CBPAY", User));
 
+            // A screen whose drafts failed to load leaves them alone when it closes.
+            TestDb.Execute("RENAME TABLE AccDraftLines TO AccDraftLinesOff");
+            try
+            {
+                using (var form = new frmCashBook())
+                {
+                    Assert.Contains("AccDraftLines", Ui.Dialogs(form.Show).Single());
+                    Assert.Empty(Ui.Dialogs(form.Close));
+                }
+            }
+            finally { TestDb.Execute("RENAME TABLE AccDraftLinesOff TO AccDraftLines"); }
+
             using (var form = new frmCashBook())
             {
                 Assert.Equal(new[] { "You have unposted cashbook lines saved. Load them?" }, Ui.Dialogs(form.Show, Answer(null)));
@@ -207,6 +219,11 @@ namespace NortaBex.Tests
                 Assert.EndsWith("Last saved: 2057-05-31, 380.00.", Ui.Get<LabelControl>(form, "lblTotals").Text);
                 Assert.Contains("fixed by the reconciliation saved at 2057-05-31", Ui.Dialogs(() => Ui.Click(form, "btnUntickAll")).Single());
                 Assert.Equal(new[] { true, true, false }, Rows<AccReconLine>(form, "gcLines").Select(l => l.Reconciled));
+
+                // A summary that cannot be read on Save is shown, not thrown.
+                TestDb.Execute("RENAME TABLE AccReconStatements TO AccReconStatementsOff");
+                try { Assert.Contains("AccReconStatements", Ui.Dialogs(() => Ui.Click(form, "btnSave")).Single()); }
+                finally { TestDb.Execute("RENAME TABLE AccReconStatementsOff TO AccReconStatements"); }
             }
             Assert.Equal(new[] { "Matched", "Matched" }, AccBank.ListStatement("CBRECON", new DateTime(2057, 5, 1), new DateTime(2057, 5, 31)).Select(l => l.Status));
         }

@@ -105,6 +105,14 @@ namespace NortaBex.Tests
                 Ui.Dialogs(() => Ui.Click(form, "btnOpen"), f => Answer(f, "LG reopen reason"));
                 Assert.Equal("Open", AccSetupDL.ListPeriods(period.FinYearId)[1].Status);
                 Assert.Equal("Open LG reopen reason", Scalar("SELECT CONCAT(Status, ' ', Reason) FROM AccPeriodLog WHERE PeriodId = @p0 ORDER BY Id DESC LIMIT 1", period.Id));
+
+                // Periods that cannot be read when another year gets focus are shown, not thrown.
+                Ui.Dialogs(() => Ui.Click(form, "btnNewYear"), f => Answer(f, "2084-03-01"));
+                var years = Ui.Get<GridView>(form, "gvYears");
+                int year2083 = years.FocusedRowHandle - 1;
+                TestDb.Execute("RENAME TABLE AccPeriods TO AccPeriodsOff");
+                try { Assert.Contains("AccPeriods", Ui.Dialogs(() => years.FocusedRowHandle = year2083).Single()); }
+                finally { TestDb.Execute("RENAME TABLE AccPeriodsOff TO AccPeriods"); }
             }
         }
 
