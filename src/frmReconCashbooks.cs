@@ -99,7 +99,7 @@ namespace NortaBex
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
                 this.gvLines.CancelUpdateCurrentRow();
             }
             // Closing the editor in both outcomes ends the edit so the refreshed row and totals
@@ -116,11 +116,11 @@ namespace NortaBex
             // the trace dialog.
             if (row == null || this.gvLines.FocusedColumn.FieldName == "Reconciled")
                 return;
-            using (frmTrace frmTrace = new frmTrace())
+            using (frmTrace trace = new frmTrace())
             {
                 // The trace is looked up by the line's batch id, passed as text.
-                frmTrace.Transaction = new GLTransactions() { TraceNumber = row.BatchId.ToString() };
-                frmTrace.ShowDialog((IWin32Window)this);
+                trace.Transaction = new GLTransactions() { TraceNumber = row.BatchId.ToString() };
+                trace.ShowDialog(this);
             }
         }
 
@@ -149,42 +149,42 @@ namespace NortaBex
             try
             {
                 this.books = AccBank.ListBankAccounts(true);
-                this.leBook.Properties.DataSource = (object)this.books;
+                this.leBook.Properties.DataSource = this.books;
                 if (this.books.Count == 0)
                 {
-                    AccUi.Info((IWin32Window)this, "Reconcile Cashbooks", "There are no bank or cash books yet. Add them under Maintain Bank Accounts.");
+                    AccUi.Info(this, Title, "There are no bank or cash books yet. Add them under Maintain Bank Accounts.");
                 }
                 else
                 {
                     // Picks the book flagged IsDefault, else the first; the lookup's ValueMember
                     // is Id, so the Id is what gets stored.
-                    this.leBook.EditValue = (object)(this.books.FirstOrDefault(b => b.IsDefault) ?? this.books[0]).Id;
+                    this.leBook.EditValue = (this.books.FirstOrDefault(b => b.IsDefault) ?? this.books[0]).Id;
                     this.LoadLines();
                 }
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, "Reconcile Cashbooks", ex);
+                AccUi.Error(this, Title, ex);
             }
         }
 
         private AccBankAccountRow SelectedBook()
         {
             // Returns null when nothing is chosen or the chosen Id is no longer in books.
-            return this.leBook.EditValue != null ? this.books.FirstOrDefault(b => b.Id == Convert.ToInt32(this.leBook.EditValue)) : (AccBankAccountRow)null;
+            return this.leBook.EditValue != null ? this.books.FirstOrDefault(b => b.Id == Convert.ToInt32(this.leBook.EditValue)) : null;
         }
 
         private void LoadLines()
         {
-            AccBankAccountRow accBankAccountRow = this.SelectedBook();
-            if (accBankAccountRow == null)
+            AccBankAccountRow book = this.SelectedBook();
+            if (book == null)
                 return;
             try
             {
-                this.lines = AccBank.ListReconLines(accBankAccountRow.AccountNumber, this.deFrom.DateTime.Date, this.deTo.DateTime.Date);
-                this.gcLines.DataSource = (object)this.lines;
+                this.lines = AccBank.ListReconLines(book.AccountNumber, this.deFrom.DateTime.Date, this.deTo.DateTime.Date);
+                this.gcLines.DataSource = this.lines;
                 // The summary is taken at the statement (To) date, not the From date.
-                AccReconSummary reconSummary = AccBank.GetReconSummary(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date);
+                AccReconSummary reconSummary = AccBank.GetReconSummary(book.AccountNumber, this.deTo.DateTime.Date);
                 // Prefills the last saved statement balance only while the editor still shows
                 // zero, so a typed figure survives reloads; a real zero balance is likewise
                 // treated as not yet entered.
@@ -194,23 +194,23 @@ namespace NortaBex
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
             }
         }
 
         private void ShowTotals()
         {
-            AccBankAccountRow accBankAccountRow = this.SelectedBook();
-            if (accBankAccountRow == null)
+            AccBankAccountRow book = this.SelectedBook();
+            if (book == null)
                 return;
             try
             {
-                AccReconSummary reconSummary = AccBank.GetReconSummary(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date);
+                AccReconSummary reconSummary = AccBank.GetReconSummary(book.AccountNumber, this.deTo.DateTime.Date);
                 Decimal statementBalance = this.seStatementBalance.Value;
                 // Difference is statement minus reconciled balance, e.g. statement 1,250.00 and
                 // reconciled 1,200.00 give 50.00; the last-saved text is appended only when a
                 // statement date exists.
-                this.lblTotals.Text = string.Format("Ledger balance {0:N2} = reconciled {1:N2} + unreconciled received {2:N2} − unreconciled paid {3:N2}.     Statement balance {4:N2}, difference {5:N2}.{6}", (object)reconSummary.LedgerBalance, (object)reconSummary.ReconciledBalance, (object)reconSummary.UnreconciledReceipts, (object)reconSummary.UnreconciledPayments, (object)statementBalance, (object)(statementBalance - reconSummary.ReconciledBalance), reconSummary.LastStatementDate.HasValue ? (object)string.Format("     Last saved: {0:yyyy-MM-dd}, {1:N2}.", (object)reconSummary.LastStatementDate, (object)reconSummary.LastStatementBalance) : (object)"");
+                this.lblTotals.Text = string.Format("Ledger balance {0:N2} = reconciled {1:N2} + unreconciled received {2:N2} − unreconciled paid {3:N2}.     Statement balance {4:N2}, difference {5:N2}.{6}", reconSummary.LedgerBalance, reconSummary.ReconciledBalance, reconSummary.UnreconciledReceipts, reconSummary.UnreconciledPayments, statementBalance, statementBalance - reconSummary.ReconciledBalance, reconSummary.LastStatementDate.HasValue ? string.Format("     Last saved: {0:yyyy-MM-dd}, {1:N2}.", reconSummary.LastStatementDate, reconSummary.LastStatementBalance) : "");
                 // Green only on an exact match, so a difference of 0.01 still shows red.
                 this.lblTotals.Appearance.ForeColor = statementBalance == reconSummary.ReconciledBalance ? System.Drawing.Color.SeaGreen : System.Drawing.Color.Firebrick;
             }
@@ -224,21 +224,21 @@ namespace NortaBex
 
         private void AutoMatch()
         {
-            AccBankAccountRow accBankAccountRow = this.SelectedBook();
-            if (accBankAccountRow == null)
+            AccBankAccountRow book = this.SelectedBook();
+            if (book == null)
                 return;
             try
             {
                 // The 5 is the day window for matching; the message below repeats it, so both must
                 // change together.
-                int num = AccBank.AutoMatch(accBankAccountRow.AccountNumber, this.deFrom.DateTime.Date, this.deTo.DateTime.Date, AccSession.UserName, 5);
+                int matched = AccBank.AutoMatch(book.AccountNumber, this.deFrom.DateTime.Date, this.deTo.DateTime.Date, AccSession.UserName, 5);
                 // Reloaded before the message so the new ticks are already visible behind it.
                 this.LoadLines();
-                AccUi.Info((IWin32Window)this, "Reconcile Cashbooks", num.ToString() + " ledger line(s) matched to imported statement lines (same amount, within 5 days).");
+                AccUi.Info(this, Title, matched.ToString() + " ledger line(s) matched to imported statement lines (same amount, within 5 days).");
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
             }
         }
 
@@ -247,17 +247,17 @@ namespace NortaBex
             // Walks row handles 0 to DataRowCount−1, the data rows the view shows, and keeps only
             // lines whose tick differs from the target; e.g. with 10 rows of which 7 are ticked,
             // ticking all sends 3 ids.
-            List<long> list = Enumerable.Range(0, this.gvLines.DataRowCount).Select(i => this.gvLines.GetRow(i) as AccReconLine).Where(l => l != null && l.Reconciled != reconciled).Select(l => l.EntryId).ToList();
+            List<long> entryIds = Enumerable.Range(0, this.gvLines.DataRowCount).Select(i => this.gvLines.GetRow(i) as AccReconLine).Where(l => l != null && l.Reconciled != reconciled).Select(l => l.EntryId).ToList();
             // Nothing to change means no store call and no reload.
-            if (list.Count == 0)
+            if (entryIds.Count == 0)
                 return;
             try
             {
-                AccBank.SetReconciled((IEnumerable<long>)list, reconciled, AccSession.UserName);
+                AccBank.SetReconciled(entryIds, reconciled, AccSession.UserName);
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
             }
             // Reloads even after a failure so the grid shows what the store actually holds.
             this.LoadLines();
@@ -265,37 +265,37 @@ namespace NortaBex
 
         private void Save()
         {
-            AccBankAccountRow accBankAccountRow = this.SelectedBook();
-            if (accBankAccountRow == null)
+            AccBankAccountRow book = this.SelectedBook();
+            if (book == null)
                 return;
             // Re-read here so the confirmation quotes current store figures, not the label's.
             AccReconSummary reconSummary;
             try
             {
-                reconSummary = AccBank.GetReconSummary(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date);
+                reconSummary = AccBank.GetReconSummary(book.AccountNumber, this.deTo.DateTime.Date);
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
                 return;
             }
-            Decimal num = this.seStatementBalance.Value - reconSummary.ReconciledBalance;
+            Decimal difference = this.seStatementBalance.Value - reconSummary.ReconciledBalance;
             // The difference clause is left out when it is exactly zero, e.g. statement 500.00
             // against reconciled 480.00 adds ", a difference of 20.00".
-            if (!AccUi.Confirm((IWin32Window)this, Title, string.Format("Save the reconciliation of {0} at {1:yyyy-MM-dd}: statement balance {2:N2}, reconciled {3:N2}{4}? The reconciled lines are then fixed.", (object)accBankAccountRow.Name, (object)this.deTo.DateTime, (object)this.seStatementBalance.Value, (object)reconSummary.ReconciledBalance, num == 0M ? (object)"" : (object)string.Format(", a difference of {0:N2}", (object)num))))
+            if (!AccUi.Confirm(this, Title, string.Format("Save the reconciliation of {0} at {1:yyyy-MM-dd}: statement balance {2:N2}, reconciled {3:N2}{4}? The reconciled lines are then fixed.", book.Name, this.deTo.DateTime, this.seStatementBalance.Value, reconSummary.ReconciledBalance, difference == 0M ? "" : string.Format(", a difference of {0:N2}", difference))))
                 return;
             try
             {
                 // Saved against the statement (To) date with the typed balance; the confirmation
                 // warns that the reconciled lines then become fixed.
-                AccBank.SaveReconStatement(accBankAccountRow.AccountNumber, this.deTo.DateTime.Date, this.seStatementBalance.Value, AccSession.UserName);
+                AccBank.SaveReconStatement(book.AccountNumber, this.deTo.DateTime.Date, this.seStatementBalance.Value, AccSession.UserName);
                 // Reloading refreshes the last-saved part of the totals label.
                 this.LoadLines();
-                AccUi.Info((IWin32Window)this, Title, "The reconciliation is saved.");
+                AccUi.Info(this, Title, "The reconciliation is saved.");
             }
             catch (Exception ex)
             {
-                AccUi.Error((IWin32Window)this, Title, ex);
+                AccUi.Error(this, Title, ex);
             }
         }
 
@@ -356,15 +356,15 @@ namespace NortaBex
             this.SuspendLayout();
             this.gcLines.Dock = DockStyle.Fill;
             this.gcLines.Location = new System.Drawing.Point(0, 40);
-            this.gcLines.MainView = (BaseView)this.gvLines;
+            this.gcLines.MainView = this.gvLines;
             this.gcLines.Name = "gcLines";
             this.gcLines.Size = new System.Drawing.Size(1084, 556);
             this.gcLines.TabIndex = 0;
-            this.gcLines.ViewCollection.AddRange(new BaseView[1]
+            this.gcLines.ViewCollection.AddRange(new BaseView[]
             {
-        (BaseView) this.gvLines
+        this.gvLines
             });
-            this.gvLines.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[8]
+            this.gvLines.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[]
             {
         this.colReconciled,
         this.colDate,
@@ -439,9 +439,9 @@ namespace NortaBex
             gridColumnSummaryItem1.DisplayFormat = "{0:N2}";
             gridColumnSummaryItem1.FieldName = "Receipt";
             gridColumnSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colReceipt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[1]
+            this.colReceipt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]
             {
-        (DevExpress.XtraGrid.GridSummaryItem) gridColumnSummaryItem1
+        gridColumnSummaryItem1
             });
             this.colReceipt.Visible = true;
             this.colReceipt.VisibleIndex = 6;
@@ -456,9 +456,9 @@ namespace NortaBex
             gridColumnSummaryItem2.DisplayFormat = "{0:N2}";
             gridColumnSummaryItem2.FieldName = "Payment";
             gridColumnSummaryItem2.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.colPayment.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[1]
+            this.colPayment.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]
             {
-        (DevExpress.XtraGrid.GridSummaryItem) gridColumnSummaryItem2
+        gridColumnSummaryItem2
             });
             this.colPayment.Visible = true;
             this.colPayment.VisibleIndex = 7;
@@ -472,15 +472,15 @@ namespace NortaBex
             this.lblTotals.Padding = new Padding(8, 6, 8, 6);
             this.lblTotals.Size = new System.Drawing.Size(1084, 25);
             this.lblTotals.TabIndex = 1;
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.lblBook);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.leBook);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.lblFrom);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.deFrom);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.lblTo);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.deTo);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.lblStatementBalance);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.seStatementBalance);
-            this.flpTop.Controls.Add((System.Windows.Forms.Control)this.btnShow);
+            this.flpTop.Controls.Add(this.lblBook);
+            this.flpTop.Controls.Add(this.leBook);
+            this.flpTop.Controls.Add(this.lblFrom);
+            this.flpTop.Controls.Add(this.deFrom);
+            this.flpTop.Controls.Add(this.lblTo);
+            this.flpTop.Controls.Add(this.deTo);
+            this.flpTop.Controls.Add(this.lblStatementBalance);
+            this.flpTop.Controls.Add(this.seStatementBalance);
+            this.flpTop.Controls.Add(this.btnShow);
             this.flpTop.Dock = DockStyle.Top;
             this.flpTop.Location = new System.Drawing.Point(0, 0);
             this.flpTop.Name = "flpTop";
@@ -497,11 +497,11 @@ namespace NortaBex
             this.leBook.Location = new System.Drawing.Point(43, 11);
             this.leBook.Margin = new Padding(3, 5, 3, 3);
             this.leBook.Name = "leBook";
-            this.leBook.Properties.Buttons.AddRange(new EditorButton[1]
+            this.leBook.Properties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
-            this.leBook.Properties.Columns.AddRange(new LookUpColumnInfo[2]
+            this.leBook.Properties.Columns.AddRange(new LookUpColumnInfo[]
             {
         new LookUpColumnInfo("Name", "Book"),
         new LookUpColumnInfo("AccountNumber", "GL account")
@@ -517,15 +517,15 @@ namespace NortaBex
             this.lblFrom.Size = new System.Drawing.Size(24, 13);
             this.lblFrom.TabIndex = 2;
             this.lblFrom.Text = "From";
-            this.deFrom.EditValue = (object)null;
+            this.deFrom.EditValue = null;
             this.deFrom.Location = new System.Drawing.Point(264, 11);
             this.deFrom.Margin = new Padding(3, 5, 3, 3);
             this.deFrom.Name = "deFrom";
-            this.deFrom.Properties.Buttons.AddRange(new EditorButton[1]
+            this.deFrom.Properties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
-            this.deFrom.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[1]
+            this.deFrom.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
@@ -539,15 +539,15 @@ namespace NortaBex
             this.lblTo.Size = new System.Drawing.Size(74, 13);
             this.lblTo.TabIndex = 4;
             this.lblTo.Text = "Statement date";
-            this.deTo.EditValue = (object)null;
+            this.deTo.EditValue = null;
             this.deTo.Location = new System.Drawing.Point(465, 11);
             this.deTo.Margin = new Padding(3, 5, 3, 3);
             this.deTo.Name = "deTo";
-            this.deTo.Properties.Buttons.AddRange(new EditorButton[1]
+            this.deTo.Properties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
-            this.deTo.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[1]
+            this.deTo.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
@@ -561,7 +561,7 @@ namespace NortaBex
             this.lblStatementBalance.Size = new System.Drawing.Size(90, 13);
             this.lblStatementBalance.TabIndex = 6;
             this.lblStatementBalance.Text = "Statement balance";
-            this.seStatementBalance.EditValue = (object)new Decimal(new int[4]
+            this.seStatementBalance.EditValue = new Decimal(new int[]
             {
         0,
         0,
@@ -571,7 +571,7 @@ namespace NortaBex
             this.seStatementBalance.Location = new System.Drawing.Point(682, 11);
             this.seStatementBalance.Margin = new Padding(3, 5, 3, 3);
             this.seStatementBalance.Name = "seStatementBalance";
-            this.seStatementBalance.Properties.Buttons.AddRange(new EditorButton[1]
+            this.seStatementBalance.Properties.Buttons.AddRange(new EditorButton[]
             {
         new EditorButton(ButtonPredefines.Combo)
             });
@@ -587,12 +587,12 @@ namespace NortaBex
             this.btnShow.TabIndex = 8;
             this.btnShow.Text = "Show";
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnAutoMatch);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnTickAll);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnUntickAll);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnSave);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnPrintPreview);
-            this.flpButtons.Controls.Add((System.Windows.Forms.Control)this.btnClose);
+            this.flpButtons.Controls.Add(this.btnAutoMatch);
+            this.flpButtons.Controls.Add(this.btnTickAll);
+            this.flpButtons.Controls.Add(this.btnUntickAll);
+            this.flpButtons.Controls.Add(this.btnSave);
+            this.flpButtons.Controls.Add(this.btnPrintPreview);
+            this.flpButtons.Controls.Add(this.btnClose);
             this.flpButtons.Dock = DockStyle.Bottom;
             this.flpButtons.Location = new System.Drawing.Point(0, 621);
             this.flpButtons.Name = "flpButtons";
@@ -639,10 +639,10 @@ namespace NortaBex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1098, 668);
-            this.Controls.Add((System.Windows.Forms.Control)this.gcLines);
-            this.Controls.Add((System.Windows.Forms.Control)this.lblTotals);
-            this.Controls.Add((System.Windows.Forms.Control)this.flpTop);
-            this.Controls.Add((System.Windows.Forms.Control)this.flpButtons);
+            this.Controls.Add(this.gcLines);
+            this.Controls.Add(this.lblTotals);
+            this.Controls.Add(this.flpTop);
+            this.Controls.Add(this.flpButtons);
             this.Name = nameof(frmReconCashbooks);
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Reconcile Cashbooks";
