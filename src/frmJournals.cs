@@ -93,10 +93,10 @@ namespace NortaBex
 
             // Only the Number column of Customer and Supplier rows gets a party lookup; every
             // other row keeps leCode, the account lookup set in the designer.
-            gvPayments.CustomRowCellEdit += (s, ev) =>
+            gvJournal.CustomRowCellEdit += (s, ev) =>
             {
                 if (ev.Column.FieldName != "Number") return;
-                var transType = Convert.ToString(gvPayments.GetRowCellValue(ev.RowHandle, "TransType"));
+                var transType = Convert.ToString(gvJournal.GetRowCellValue(ev.RowHandle, "TransType"));
                 if (transType == TypeCustomer) ev.RepositoryItem = leCustomer;
                 else if (transType == TypeSupplier) ev.RepositoryItem = leSupplier;
             };
@@ -172,10 +172,10 @@ namespace NortaBex
         {
             var code = e.Value?.ToString();
             var account = Accounts.FirstOrDefault(a => a.GLAccountNo == code);
-            var record = gvPayments.GetFocusedRow() as JournalRecord;
+            var record = gvJournal.GetFocusedRow() as JournalRecord;
 
             if (account != null && record != null && string.IsNullOrWhiteSpace(record.Description))
-                gvPayments.SetFocusedRowCellValue("Description", account.GLAccountName);
+                gvJournal.SetFocusedRowCellValue("Description", account.GLAccountName);
         }
 
         // A lookup over a customer or supplier list; choosing one fills in a blank description.
@@ -204,30 +204,30 @@ namespace NortaBex
             {
                 var number = e.Value?.ToString();
                 var party = parties.FirstOrDefault(p => p.Number == number);
-                var record = gvPayments.GetFocusedRow() as JournalRecord;
+                var record = gvJournal.GetFocusedRow() as JournalRecord;
 
                 if (party != null && record != null && string.IsNullOrWhiteSpace(record.Description))
-                    gvPayments.SetFocusedRowCellValue("Description", party.Name);
+                    gvJournal.SetFocusedRowCellValue("Description", party.Name);
             };
 
             // Registering with the grid lets CustomRowCellEdit hand this editor to a cell.
-            grdPayments.RepositoryItems.Add(lookup);
+            grdJournal.RepositoryItems.Add(lookup);
             return lookup;
         }
 
-        private void gvPayments_RowClick(object sender, RowClickEventArgs e)
+        private void gvJournal_RowClick(object sender, RowClickEventArgs e)
         {
         }
 
-        private void gvPayments_RowCellClick(object sender, RowCellClickEventArgs e)
+        private void gvJournal_RowCellClick(object sender, RowCellClickEventArgs e)
         {
         }
 
-        private void gvPayments_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gvJournal_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
         }
 
-        private void gvPayments_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        private void gvJournal_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             // A code from one list is not valid in another, so a type change empties Number; a
             // debit or credit edit refreshes the balance.
@@ -235,7 +235,7 @@ namespace NortaBex
                 UpdateBalance();
             else if (e.Column.FieldName == "TransType")
                 // Changing the line type invalidates any account already chosen.
-                gvPayments.SetRowCellValue(e.RowHandle, "Number", "");
+                gvJournal.SetRowCellValue(e.RowHandle, "Number", "");
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace NortaBex
         {
             // Commits the cell still being edited so its value is included in Records before
             // validation.
-            gvPayments.CloseEditor();
+            gvJournal.CloseEditor();
             bsJournalRecord.EndEdit();
 
             var problems = new List<string>();
@@ -377,7 +377,7 @@ namespace NortaBex
             Posted = true;
             AccQueries.DeleteDraft(DraftType, AccSession.UserName);
             btnInsert.Enabled = btnRemove.Enabled = btnPost.Enabled = false;
-            gvPayments.OptionsBehavior.Editable = false;
+            gvJournal.OptionsBehavior.Editable = false;
 
             // The ledger is posted; refreshing the customer/supplier balances is the part that follows.
             // Balances that could not be refreshed are reported on their own instead of failing the post.
@@ -396,7 +396,7 @@ namespace NortaBex
         {
             // Commits the pending edit so an unsaved last keystroke counts towards hasData and the
             // draft.
-            gvPayments.CloseEditor();
+            gvJournal.CloseEditor();
             bsJournalRecord.EndEdit();
 
             // The same "has content" test BuildBatches uses, so a form holding only blank rows
@@ -446,7 +446,7 @@ namespace NortaBex
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // Previews the grid as shown, including the debit and credit footer sums.
-            this.grdPayments.ShowPrintPreview();
+            this.grdJournal.ShowPrintPreview();
         }
 
         protected override void Dispose(bool disposing)
@@ -474,9 +474,9 @@ namespace NortaBex
             this.btnPost = new DevExpress.XtraEditors.SimpleButton();
             this.btnRemove = new DevExpress.XtraEditors.SimpleButton();
             this.btnInsert = new DevExpress.XtraEditors.SimpleButton();
-            this.grdPayments = new DevExpress.XtraGrid.GridControl();
+            this.grdJournal = new DevExpress.XtraGrid.GridControl();
             this.bsJournalRecord = new System.Windows.Forms.BindingSource(this.components);
-            this.gvPayments = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gvJournal = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colTransactionDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colTransType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.cmbTransType = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
@@ -498,9 +498,9 @@ namespace NortaBex
             this.splitContainerControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).BeginInit();
             this.splitContainerControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.grdPayments)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdJournal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsJournalRecord)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gvPayments)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvJournal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTransType)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.leCode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsNoCode)).BeginInit();
@@ -544,7 +544,7 @@ namespace NortaBex
             this.splitContainerControl2.Panel1.Controls.Add(this.btnRemove);
             this.splitContainerControl2.Panel1.Controls.Add(this.btnInsert);
             this.splitContainerControl2.Panel1.Text = "Panel1";
-            this.splitContainerControl2.Panel2.Controls.Add(this.grdPayments);
+            this.splitContainerControl2.Panel2.Controls.Add(this.grdJournal);
             this.splitContainerControl2.Panel2.Padding = new System.Windows.Forms.Padding(4);
             this.splitContainerControl2.Panel2.Text = "Panel2";
             this.splitContainerControl2.Size = new System.Drawing.Size(944, 415);
@@ -592,32 +592,32 @@ namespace NortaBex
             this.btnInsert.Text = "Insert";
             this.btnInsert.Click += new System.EventHandler(this.btnInsert_Click);
             // 
-            // grdPayments
+            // grdJournal
             // 
-            this.grdPayments.DataSource = this.bsJournalRecord;
-            this.grdPayments.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdPayments.Location = new System.Drawing.Point(4, 4);
-            this.grdPayments.MainView = this.gvPayments;
-            this.grdPayments.Name = "grdPayments";
-            this.grdPayments.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.grdJournal.DataSource = this.bsJournalRecord;
+            this.grdJournal.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grdJournal.Location = new System.Drawing.Point(4, 4);
+            this.grdJournal.MainView = this.gvJournal;
+            this.grdJournal.Name = "grdJournal";
+            this.grdJournal.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.leTaxTypes,
             this.cmbTransType,
             this.cmbPaymentType,
             this.deTdate,
             this.leCode,
             this.leBankAccount});
-            this.grdPayments.Size = new System.Drawing.Size(936, 374);
-            this.grdPayments.TabIndex = 1;
-            this.grdPayments.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gvPayments});
+            this.grdJournal.Size = new System.Drawing.Size(936, 374);
+            this.grdJournal.TabIndex = 1;
+            this.grdJournal.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvJournal});
             // 
             // bsJournalRecord
             // 
             this.bsJournalRecord.DataSource = typeof(NortaBex.Classes.Transactions.JournalRecord);
             // 
-            // gvPayments
+            // gvJournal
             // 
-            this.gvPayments.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gvJournal.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colTransactionDate,
             this.colTransType,
             this.colNumber,
@@ -625,18 +625,18 @@ namespace NortaBex
             this.colDescription,
             this.colDebit,
             this.colCredit});
-            this.gvPayments.GridControl = this.grdPayments;
-            this.gvPayments.Name = "gvPayments";
-            this.gvPayments.OptionsPrint.PrintDetails = true;
-            this.gvPayments.OptionsPrint.PrintPreview = true;
-            this.gvPayments.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.gvPayments.OptionsSelection.EnableAppearanceFocusedRow = false;
-            this.gvPayments.OptionsView.ShowFooter = true;
-            this.gvPayments.OptionsView.ShowGroupPanel = false;
-            this.gvPayments.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvPayments_RowClick);
-            this.gvPayments.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvPayments_RowCellClick);
-            this.gvPayments.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvPayments_FocusedRowChanged);
-            this.gvPayments.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPayments_CellValueChanged);
+            this.gvJournal.GridControl = this.grdJournal;
+            this.gvJournal.Name = "gvJournal";
+            this.gvJournal.OptionsPrint.PrintDetails = true;
+            this.gvJournal.OptionsPrint.PrintPreview = true;
+            this.gvJournal.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gvJournal.OptionsSelection.EnableAppearanceFocusedRow = false;
+            this.gvJournal.OptionsView.ShowFooter = true;
+            this.gvJournal.OptionsView.ShowGroupPanel = false;
+            this.gvJournal.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvJournal_RowClick);
+            this.gvJournal.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvJournal_RowCellClick);
+            this.gvJournal.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvJournal_FocusedRowChanged);
+            this.gvJournal.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvJournal_CellValueChanged);
             // 
             // colTransactionDate
             // 
@@ -865,9 +865,9 @@ namespace NortaBex
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).EndInit();
             this.splitContainerControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.grdPayments)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdJournal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsJournalRecord)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gvPayments)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvJournal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTransType)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.leCode)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsNoCode)).EndInit();
@@ -887,9 +887,9 @@ namespace NortaBex
         private DevExpress.XtraEditors.SimpleButton btnRemove;
         private DevExpress.XtraEditors.SimpleButton btnInsert;
         private DevExpress.XtraEditors.SimpleButton btnClose;
-        private DevExpress.XtraGrid.GridControl grdPayments;
+        private DevExpress.XtraGrid.GridControl grdJournal;
         private System.Windows.Forms.BindingSource bsJournalRecord;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvPayments;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvJournal;
         private DevExpress.XtraGrid.Columns.GridColumn colTransactionDate;
         private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit deTdate;
         private DevExpress.XtraGrid.Columns.GridColumn colTransType;

@@ -30,13 +30,13 @@ namespace NortaBex
             this.pmImportExport = new DevExpress.XtraBars.PopupMenu();
             this.ribMain = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.btnImpExp = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.bbtnTaxSetup = new DevExpress.XtraBars.BarButtonItem();
+            this.bbtnFinancialPeriods = new DevExpress.XtraBars.BarButtonItem();
             this.bbtnYearEnd = new DevExpress.XtraBars.BarButtonItem();
             this.bbtnMonthEnd = new DevExpress.XtraBars.BarButtonItem();
             this.btnGeneralLedger = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.bbtnGLProcessing = new DevExpress.XtraBars.BarButtonItem();
+            this.bbtnBankAccounts = new DevExpress.XtraBars.BarButtonItem();
             this.btnExit = new DevExpress.XtraBars.BarButtonItem();
             this.btnCustomers = new DevExpress.XtraBars.BarButtonItem();
             this.btnSuppliers = new DevExpress.XtraBars.BarButtonItem();
@@ -86,13 +86,13 @@ namespace NortaBex
             this.ribMain.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.ribMain.ExpandCollapseItem,
             this.btnImpExp,
-            this.barButtonItem2,
-            this.barButtonItem3,
+            this.bbtnTaxSetup,
+            this.bbtnFinancialPeriods,
             this.bbtnYearEnd,
             this.bbtnMonthEnd,
             this.btnGeneralLedger,
-            this.barButtonItem6,
-            this.barButtonItem7,
+            this.bbtnGLProcessing,
+            this.bbtnBankAccounts,
             this.btnExit,
             this.btnCustomers,
             this.btnSuppliers,
@@ -139,21 +139,21 @@ namespace NortaBex
             this.btnImpExp.Description = "Import or Export ";
             this.btnImpExp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnImpExp_ItemClick);
             // 
-            // barButtonItem2
+            // bbtnTaxSetup
             // 
-            this.barButtonItem2.Caption = "Tax Setup";
-            this.barButtonItem2.Id = 2;
-            this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem2.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
-            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.bbtnTaxSetup.Caption = "Tax Setup";
+            this.bbtnTaxSetup.Id = 2;
+            this.bbtnTaxSetup.Name = "bbtnTaxSetup";
+            this.bbtnTaxSetup.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
+            this.bbtnTaxSetup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnTaxSetup_ItemClick);
             // 
-            // barButtonItem3
+            // bbtnFinancialPeriods
             // 
-            this.barButtonItem3.Caption = "Financial Periods";
-            this.barButtonItem3.Id = 3;
-            this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem3.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
-            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.bbtnFinancialPeriods.Caption = "Financial Periods";
+            this.bbtnFinancialPeriods.Id = 3;
+            this.bbtnFinancialPeriods.Name = "bbtnFinancialPeriods";
+            this.bbtnFinancialPeriods.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
+            this.bbtnFinancialPeriods.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnFinancialPeriods_ItemClick);
             // 
             // bbtnYearEnd
             // 
@@ -184,22 +184,22 @@ namespace NortaBex
             this.btnGeneralLedger.LargeWidth = 80;
             this.btnGeneralLedger.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnGLSetup_ItemClick);
             // 
-            // barButtonItem6
+            // bbtnGLProcessing
             // 
-            this.barButtonItem6.Caption = "GL Processing";
-            this.barButtonItem6.Id = 6;
-            this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem6.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
-            this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
+            this.bbtnGLProcessing.Caption = "GL Processing";
+            this.bbtnGLProcessing.Id = 6;
+            this.bbtnGLProcessing.Name = "bbtnGLProcessing";
+            this.bbtnGLProcessing.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
+            this.bbtnGLProcessing.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnGLProcessing_ItemClick);
             // 
-            // barButtonItem7
+            // bbtnBankAccounts
             // 
-            this.barButtonItem7.Caption = "Bank and Cash Books";
-            this.barButtonItem7.Id = 7;
-            this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem7.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
-            this.barButtonItem7.Description = "Setup Bank Accounts";
-            this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem7_ItemClick);
+            this.bbtnBankAccounts.Caption = "Bank and Cash Books";
+            this.bbtnBankAccounts.Id = 7;
+            this.bbtnBankAccounts.Name = "bbtnBankAccounts";
+            this.bbtnBankAccounts.CategoryGuid = new System.Guid("6ffddb2b-9015-4d97-a4c1-91613e0ef537");
+            this.bbtnBankAccounts.Description = "Setup Bank Accounts";
+            this.bbtnBankAccounts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbtnBankAccounts_ItemClick);
             // 
             // btnExit
             // 
@@ -350,7 +350,7 @@ namespace NortaBex
             this.ribbonPageGroup1.ItemLinks.Add(this.bbtnOpenJournal);
             this.ribbonPageGroup1.ItemLinks.Add(this.bbtnGiftCardExpiry);
             this.ribbonPageGroup1.ItemLinks.Add(this.bbtnReconCashbooks);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem6);
+            this.ribbonPageGroup1.ItemLinks.Add(this.bbtnGLProcessing);
             this.ribbonPageGroup1.ItemLinks.Add(this.bbtnDocuments);
             this.ribbonPageGroup1.ItemLinks.Add(this.bbtnCashBook);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnImpExp);
@@ -382,13 +382,13 @@ namespace NortaBex
             // 
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnSetupWizard);
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnOptions);
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem3);
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem2);
+            this.ribbonPageGroup3.ItemLinks.Add(this.bbtnFinancialPeriods);
+            this.ribbonPageGroup3.ItemLinks.Add(this.bbtnTaxSetup);
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnInventoryGroups);
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnOpeningBalances);
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnLexproImport);
             this.ribbonPageGroup3.ItemLinks.Add(this.bbtnJournalTemplates);
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem7);
+            this.ribbonPageGroup3.ItemLinks.Add(this.bbtnBankAccounts);
             this.ribbonPageGroup3.Name = "ribbonPageGroup3";
             this.ribbonPageGroup3.Text = "Setup";
             // 
@@ -475,13 +475,13 @@ namespace NortaBex
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribMain;
         private DevExpress.XtraBars.BarButtonItem btnImpExp;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem bbtnTaxSetup;
+        private DevExpress.XtraBars.BarButtonItem bbtnFinancialPeriods;
         private DevExpress.XtraBars.BarButtonItem bbtnYearEnd;
         private DevExpress.XtraBars.BarButtonItem bbtnMonthEnd;
         private DevExpress.XtraBars.BarButtonItem btnGeneralLedger;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem6;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem7;
+        private DevExpress.XtraBars.BarButtonItem bbtnGLProcessing;
+        private DevExpress.XtraBars.BarButtonItem bbtnBankAccounts;
         private DevExpress.XtraBars.BarButtonItem btnExit;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;

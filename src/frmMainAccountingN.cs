@@ -148,16 +148,16 @@ namespace NortaBex
             btnGeneralLedger.Enabled = rights.EditGL
                 || rights.GLView || rights.GLAdd || rights.GLEdit || rights.GLDelete;
             bbtnInventoryGroups.Enabled = rights.EditInventoryGroupAccounts;
-            barButtonItem2.Enabled = rights.OptionsAccounts || rights.IsMaster || rights.GLView;
+            bbtnTaxSetup.Enabled = rights.OptionsAccounts || rights.IsMaster || rights.GLView;
             // Financial Periods, Month End, GL Processing, Documents, Journal Templates and Bank
             // and Cash Books are enabled for every user whatever their rights; Setup Wizard and
             // Exit are not set here and keep their designer state.
-            barButtonItem3.Enabled = true;
+            bbtnFinancialPeriods.Enabled = true;
             bbtnMonthEnd.Enabled = true;
             bbtnOptions.Enabled = rights.OptionsAccounts || rights.OptionsUsers
                 || rights.OptionsSysConfig || rights.IsMaster;
             bbtnOpenJournal.Enabled = rights.ProcJournals || rights.GLView;
-            barButtonItem6.Enabled = true;
+            bbtnGLProcessing.Enabled = true;
             bbtnDocuments.Enabled = true;
             bbtnOpeningBalances.Enabled = rights.ProcYEJournals || rights.IsMaster;
             bbtnLexproImport.Enabled = rights.ProcYEJournals || rights.IsMaster;
@@ -173,7 +173,7 @@ namespace NortaBex
             bbtnGiftCardExpiry.Enabled = rights.ProcJournals || rights.IsMaster;
             btnImpExp.Enabled = rights.AllowProcessing || rights.ProcJournals || rights.IsMaster;
             bbtnReconCashbooks.Enabled = rights.ProcJournals || rights.IsMaster;
-            barButtonItem7.Enabled = true;
+            bbtnBankAccounts.Enabled = true;
         }
 
         /// <summary>
@@ -187,12 +187,12 @@ namespace NortaBex
             using (form) form.ShowDialog(this);
         }
 
-        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbtnTaxSetup_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowDialog(new frmTaxTypes());
         }
 
-        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbtnFinancialPeriods_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowDialog(new frmFinancialPeriods());
         }
@@ -275,7 +275,7 @@ namespace NortaBex
             ShowDialog(new frmJournalTemplates());
         }
 
-        private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbtnBankAccounts_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowDialog(new frmBankAccounts());
         }
@@ -285,7 +285,7 @@ namespace NortaBex
             ShowDialog(new frmSetupWizard());
         }
 
-        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbtnGLProcessing_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowDialog(new frmGLProcessing());
         }
