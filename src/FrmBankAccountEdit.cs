@@ -79,10 +79,10 @@ namespace NortaBex
 		/// Chains to this() so the controls exist before the row's values are copied in; add only
 		/// picks the caption.
 		/// </summary>
-		public frmBankAccountEdit(AccBankAccountRow book, bool @add) : this()
+		public frmBankAccountEdit(AccBankAccountRow book, bool add) : this()
 		{
 			this.current = book;
-			this.Text = (@add ? "Add bank or cash book" : "Change bank or cash book");
+			this.Text = add ? "Add bank or cash book" : "Change bank or cash book";
 			this.txtName.EditValue = book.Name;
 			this.cmbKind.EditValue = book.Category;
 			this.beAccount.EditValue = book.AccountNumber;
@@ -100,11 +100,11 @@ namespace NortaBex
 		/// </summary>
 		private void beAccount_ButtonClick(object sender, ButtonPressedEventArgs e)
 		{
-			using (frmSelectAccount frmSelectAccount = new frmSelectAccount())
+			using (frmSelectAccount picker = new frmSelectAccount())
 			{
-				if (frmSelectAccount.ShowDialog(this) == DialogResult.OK)
+				if (picker.ShowDialog(this) == DialogResult.OK)
 				{
-					this.beAccount.EditValue = frmSelectAccount.SelectedAccount;
+					this.beAccount.EditValue = picker.SelectedAccount;
 				}
 			}
 		}
@@ -133,11 +133,11 @@ namespace NortaBex
 				});
 				// Closes the dialog with OK; if saving throws, the error is shown and the form
 				// stays open with the entered values.
-				base.DialogResult = DialogResult.OK;
+				DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)
 			{
-				AccUi.Error(this, "Bank and Cash Books", ex);
+				AccUi.Error(this, ErrorTitle, ex);
 			}
 		}
 

@@ -52,10 +52,10 @@ namespace NortaBex
             InitializeComponent();
             // Only the three editing buttons follow the rights, so Close stays enabled for
             // everyone.
-            bool owner = AccSession.Rights.OptionsAccounts || AccSession.Rights.IsMaster;
-            btnAdd.Enabled = owner;
-            btnChange.Enabled = owner;
-            btnRemove.Enabled = owner;
+            bool canAmend = AccSession.Rights.OptionsAccounts || AccSession.Rights.IsMaster;
+            btnAdd.Enabled = canAmend;
+            btnChange.Enabled = canAmend;
+            btnRemove.Enabled = canAmend;
         }
 
         private void frmBankAccounts_Load(object sender, EventArgs e)

@@ -233,7 +233,7 @@ namespace NortaBex
          string type = Convert.ToString(view.GetRowCellValue(e.RowHandle, "LineType"));
          // Any type other than Customer or Supplier, including a blank or null one, gets the
          // account lookup.
-         e.RepositoryItem = type == "Customer" ? (RepositoryItem)leCustomer
+         e.RepositoryItem = type == "Customer" ? leCustomer
             : type == "Supplier" ? leSupplier : leAccount;
       }
 
@@ -371,7 +371,6 @@ namespace NortaBex
             book.Name))) return;
 
          AccJournalPostResult result;
-         List<string> failed;
          try
          {
             // If posting throws, the error is shown and the lines stay on screen unchanged.
@@ -380,7 +379,7 @@ namespace NortaBex
          catch (Exception ex) { AccUi.Error(this, Title, ex); return; }
          // This runs after the ledger post has succeeded. Names that fail to refresh are only
          // listed in the message, and the posting stands.
-         failed = AccJournalPosting.RefreshMelvinixBalances(result.SubLedgerRows);
+         List<string> failed = AccJournalPosting.RefreshMelvinixBalances(result.SubLedgerRows);
 
          posted = true;
          // After a successful post, both tabs restart with one blank line each and both drafts are
@@ -419,13 +418,13 @@ namespace NortaBex
       private void LoadDrafts()
       {
          // Drafts are kept per user, one per tab.
-         AccDraftInfo d1 = AccQueries.GetDraft(DraftPayments, AccSession.UserName);
-         AccDraftInfo d2 = AccQueries.GetDraft(DraftReceipts, AccSession.UserName);
+         AccDraftInfo paymentsDraft = AccQueries.GetDraft(DraftPayments, AccSession.UserName);
+         AccDraftInfo receiptsDraft = AccQueries.GetDraft(DraftReceipts, AccSession.UserName);
          // The user is asked only when at least one of the two drafts holds lines.
-         if ((d1 == null || d1.Lines.Count == 0) && (d2 == null || d2.Lines.Count == 0)) return;
+         if ((paymentsDraft == null || paymentsDraft.Lines.Count == 0) && (receiptsDraft == null || receiptsDraft.Lines.Count == 0)) return;
          if (!AccUi.Confirm(this, Title, "You have unposted cashbook lines saved. Load them?")) return;
 
-         foreach (var pair in new[] { Tuple.Create(d1, payments), Tuple.Create(d2, receipts) })
+         foreach (var pair in new[] { Tuple.Create(paymentsDraft, payments), Tuple.Create(receiptsDraft, receipts) })
             if (pair.Item1 != null)
             {
                // The book is matched by name. Receipts are handled after payments, so if both

@@ -30,8 +30,8 @@ namespace NortaBex
 
             // Done stays enabled for everyone, and the other five buttons need the year-end
             // journals right.
-            bool year = AccSession.Rights.ProcYEJournals;
-            btnNewYear.Enabled = btnMakeCurrent.Enabled = btnOpen.Enabled = btnLock.Enabled = btnClose.Enabled = year;
+            bool canProcessYearEnd = AccSession.Rights.ProcYEJournals;
+            btnNewYear.Enabled = btnMakeCurrent.Enabled = btnOpen.Enabled = btnLock.Enabled = btnClose.Enabled = canProcessYearEnd;
         }
 
         private void frmFinancialPeriods_Load(object sender, EventArgs e) => LoadYears(null);

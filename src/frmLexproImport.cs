@@ -89,7 +89,7 @@ namespace NortaBex
 
         // Importing is yearly rights, as opening balances are: it moves the books.
         private bool CanImport =>
-            Classes.AccSession.Rights.ProcYEJournals || Classes.AccSession.Rights.IsMaster;
+            AccSession.Rights.ProcYEJournals || AccSession.Rights.IsMaster;
 
         /// <summary>
         /// Called at the start and end of every Run and once at construction. Read needs only the
@@ -223,9 +223,9 @@ namespace NortaBex
             // empty box passes null, leaving Prepare to choose the date, and .Date drops any time
             // of day.
             DateTime? upTo = dteUpTo.EditValue == null ? (DateTime?)null : dteUpTo.DateTime.Date;
-            bool locked = Classes.AccSession.Rights.ProcYEJournals;
+            bool canPostLocked = AccSession.Rights.ProcYEJournals;
 
-            Run(() => AccLexproImport.Prepare(upTo, locked),
+            Run(() => AccLexproImport.Prepare(upTo, canPostLocked),
                 checkedPlan =>
                 {
                     plan = checkedPlan;
@@ -279,10 +279,10 @@ namespace NortaBex
             // Copied to locals before Run, because done sets plan to null and the worker must not
             // read plan or the session.
             DateTime upTo = plan.UpTo;
-            string user = Classes.AccSession.UserName;
-            bool locked = Classes.AccSession.Rights.ProcYEJournals;
+            string user = AccSession.UserName;
+            bool canPostLocked = AccSession.Rights.ProcYEJournals;
 
-            Run(() => AccLexproImport.Import(upTo, user, locked, Log),
+            Run(() => AccLexproImport.Import(upTo, user, canPostLocked, Log),
                 results =>
                 {
                     gcResults.DataSource = results;

@@ -280,9 +280,9 @@ namespace NortaBex
             var to = dteIncTo.DateTime.Date;
             // The comparison uses the same dates one year back; for example, 2024-02-29 becomes
             // 2023-02-28 through AddYears.
-            DateTime? fromOly = chkIncCompare.Checked ? (DateTime?)from.AddYears(-1) : null;
-            DateTime? toOly = chkIncCompare.Checked ? (DateTime?)to.AddYears(-1) : null;
-            t.Grid.DataSource = AccReports.IncomeStatement(from, to, fromOly, toOly);
+            DateTime? compareFrom = chkIncCompare.Checked ? (DateTime?)from.AddYears(-1) : null;
+            DateTime? compareTo = chkIncCompare.Checked ? (DateTime?)to.AddYears(-1) : null;
+            t.Grid.DataSource = AccReports.IncomeStatement(from, to, compareFrom, compareTo);
             // Columns is indexed by field name here. The comparison column is hidden unless it is
             // requested.
             t.View.Columns["Comparative"].Visible = chkIncCompare.Checked;
@@ -299,11 +299,11 @@ namespace NortaBex
             var detailed = !chkIncSummary.Checked;
             Preview(() =>
             {
-                DateTime? fromOly = compare ? (DateTime?)from.AddYears(-1) : null;
-                DateTime? toOly = compare ? (DateTime?)to.AddYears(-1) : null;
+                DateTime? compareFrom = compare ? (DateTime?)from.AddYears(-1) : null;
+                DateTime? compareTo = compare ? (DateTime?)to.AddYears(-1) : null;
                 var report = new rptIncomeStatement();
-                report.Bind(AccCompanyInfo.Load(), from, to, fromOly, toOly,
-                    AccReports.IncomeStatement(from, to, fromOly, toOly), detailed, AccSession.UserName);
+                report.Bind(AccCompanyInfo.Load(), from, to, compareFrom, compareTo,
+                    AccReports.IncomeStatement(from, to, compareFrom, compareTo), detailed, AccSession.UserName);
                 return report;
             });
         }

@@ -67,13 +67,13 @@ namespace NortaBex.Classes
             var result = new List<GLMainAccountsList>();
             // Only type ids 1 to 5 become roots, in id order, each with ParentID 0 and its name
             // shown in the account number column.
-            foreach (var myAcctTypes in ListAccountTypes().Where(t => t.ID >= 1 && t.ID <= 5).OrderBy(t => t.ID))
+            foreach (var accountType in ListAccountTypes().Where(t => t.ID >= 1 && t.ID <= 5).OrderBy(t => t.ID))
             {
                 result.Add(new GLMainAccountsList
                 {
-                    ID          = myAcctTypes.ID,
+                    ID          = accountType.ID,
                     ParentID    = 0,
-                    GLAccountNo = myAcctTypes.Name,      // type name doubles as a tree root
+                    GLAccountNo = accountType.Name,      // type name doubles as a tree root
                     GLAccountName = ""
                 });
             }
@@ -83,30 +83,30 @@ namespace NortaBex.Classes
             // Account ids start at 6 so they never clash with the root ids 1 to 5. For example,
             // accounts 1000, 1100 and 2000 in number order get ids 6, 7 and 8.
             int nextId = 6;
-            foreach (var myAccount in accounts.OrderBy(a => a.GLAccountNo))
-                idByAccountNo[myAccount.GLAccountNo] = nextId++;
+            foreach (var account in accounts.OrderBy(a => a.GLAccountNo))
+                idByAccountNo[account.GLAccountNo] = nextId++;
 
             // The id map is filled completely before this pass, so a child finds its parent even
             // when the parent sorts after it.
-            foreach (var myAccount in accounts.OrderBy(a => a.GLAccountNo))
+            foreach (var account in accounts.OrderBy(a => a.GLAccountNo))
             {
                 int parentId;
                 // An empty parent, or a parent number not in the list, places the account under
                 // its own account type. For example, 1100 with parent 1000 gets ParentID 6, and
                 // 2000 with parent 9999 and type 2 gets ParentID 2. The lookup ignores case, so
                 // parent ab10 matches account AB10.
-                if (myAccount.GLParentAccount.Length == 0 ||
-                    !idByAccountNo.TryGetValue(myAccount.GLParentAccount, out parentId))
-                    parentId = myAccount.GLAccountTypeID;   // root under the account type
+                if (account.GLParentAccount.Length == 0 ||
+                    !idByAccountNo.TryGetValue(account.GLParentAccount, out parentId))
+                    parentId = account.GLAccountTypeID;   // root under the account type
 
                 // The id is read back from the map. If two account numbers differ only by case,
                 // the later one's id overwrote the earlier, so both rows share it.
                 result.Add(new GLMainAccountsList
                 {
-                    ID            = idByAccountNo[myAccount.GLAccountNo],
+                    ID            = idByAccountNo[account.GLAccountNo],
                     ParentID      = parentId,
-                    GLAccountNo   = myAccount.GLAccountNo,
-                    GLAccountName = myAccount.GLAccountName
+                    GLAccountNo   = account.GLAccountNo,
+                    GLAccountName = account.GLAccountName
                 });
             }
             return result;

@@ -266,9 +266,9 @@ namespace NortaBex.Tests
         public void VatReturnTab_WithOneVatAccountACreditNoteReducesTheOutputTax()
         {
             // Tax Setup offers the VAT control as both accounts; dated 2068 so no other test meets it.
-            int one = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number, " +
+            int taxTypeId = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number, " +
                 "EffectiveFrom, EffectiveTo) VALUES ('RP one account', 15, 'RPVAT', 'RPVAT', '2068-05-01', '2068-05-31'); SELECT LAST_INSERT_ID()"));
-            Batch(new DateTime(2068, 5, 14), "CREDITNOTE", "('RPSALES', 10, 0, NULL, NULL, NULL), ('RPVAT', 1.5, 0, " + one + ", 10, NULL), " +
+            Batch(new DateTime(2068, 5, 14), "CREDITNOTE", "('RPSALES', 10, 0, NULL, NULL, NULL), ('RPVAT', 1.5, 0, " + taxTypeId + ", 10, NULL), " +
                 "('RPDEBT', 0, 11.5, NULL, NULL, NULL)");
             using (var form = Reports())
             {
@@ -285,9 +285,9 @@ namespace NortaBex.Tests
         public void VatReturnTab_AReversedPaymentsVatCountsNoMore()
         {
             // A cashbook payment with its input VAT on the one VAT account, reversed in the same month.
-            int one = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number) " +
+            int taxTypeId = Convert.ToInt32(TestDb.Scalar("INSERT INTO AccTaxTypes (name, amount, input_account_number, output_account_number) " +
                 "VALUES ('RP reversed', 15, 'RPVAT', 'RPVAT'); SELECT LAST_INSERT_ID()"));
-            int id = Batch(new DateTime(2067, 1, 10), "CASHBOOK", "('RPEXP', 200, 0, NULL, NULL, NULL), ('RPVAT', 30, 0, " + one + ", 200, NULL), " +
+            int id = Batch(new DateTime(2067, 1, 10), "CASHBOOK", "('RPEXP', 200, 0, NULL, NULL, NULL), ('RPVAT', 30, 0, " + taxTypeId + ", 200, NULL), " +
                 "('RPBANK', 0, 230, NULL, NULL, NULL)");
             AccEngine.Reverse(id, new DateTime(2067, 1, 20), User, "RP reversed", true);
             using (var form = Reports())
