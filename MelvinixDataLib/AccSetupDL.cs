@@ -340,7 +340,7 @@ namespace MelvinixDataLib.Accounting
             AccDb.Execute("DELETE FROM AccTaxTypes WHERE id = @p0", id);
         }
 
-        // ---- Chart maintenance and inventory group accounts (the screens of the setup issue) ----
+        // ---- Chart maintenance and inventory group accounts ----
 
         private static readonly string[] ControlTypes = { "DEBTORS", "CREDITORS", "VAT", "INVENTORY" };
 

@@ -61,7 +61,7 @@ namespace NortaBex
             canEdit = AccSession.Rights.OptionsAccounts || AccSession.Rights.IsMaster;
             gvRows.OptionsBehavior.Editable = canEdit;
             btnSave.Enabled = canEdit;
-            deFrom.DateTime = System.DateTime.Today.AddYears(-1);
+            deFrom.DateTime = DateTime.Today.AddYears(-1);
         }
 
         private void frmJournalTemplateCheck_Load(object sender, EventArgs e)
@@ -74,7 +74,7 @@ namespace NortaBex
                     .GroupBy(a => a.AccountNumber.Trim(), StringComparer.OrdinalIgnoreCase)
                     .ToDictionary(g => g.Key, g => g.First().Name, StringComparer.OrdinalIgnoreCase);
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 AccUi.Error(this, Title, ex);
             }
@@ -208,7 +208,7 @@ namespace NortaBex
                     saved++;
                     TemplatesChanged = true;
                 }
-                catch (System.Exception ex)
+                catch (Exception ex)
                 {
                     // Produces one line per failure, e.g. type, 'description': Choose a contra
                     // account.
@@ -236,13 +236,13 @@ namespace NortaBex
             {
                 Cursor = Cursors.WaitCursor;
                 // A cleared date reads as MinValue and falls back to one year back.
-                rows = AccSetupDL.CheckJournalDescriptions(deFrom.DateTime == System.DateTime.MinValue ? DateTime.Today.AddYears(-1) : deFrom.DateTime);
+                rows = AccSetupDL.CheckJournalDescriptions(deFrom.DateTime == DateTime.MinValue ? DateTime.Today.AddYears(-1) : deFrom.DateTime);
                 // Reached only after a successful load. If the load fails, the previous rows and
                 // edits are kept.
                 changed.Clear();
                 ShowRows();
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 AccUi.Error(this, Title, ex);
             }

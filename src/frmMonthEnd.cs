@@ -73,8 +73,7 @@ namespace NortaBex {
 					// Example: with no due period and periods ending 31 Jan and 28 Feb, on 10 Mar
 					// the 28 Feb period is focused; if none has ended yet, focusId stays null and
 					// the next lines fall back to the last period.
-					focusId = due != null ? (int?)due.Id : (periods.LastOrDefault(p => p.Period.EndDate < DateTime.Today) == null
-						? (int?)null : periods.LastOrDefault(p => p.Period.EndDate < DateTime.Today).Period.Id);
+					focusId = due?.Id ?? periods.LastOrDefault(p => p.Period.EndDate < DateTime.Today)?.Period.Id;
 				}
 				// Unhooked so that refilling and selecting do not each start a check; Check runs
 				// once at the end instead.
@@ -241,7 +240,7 @@ namespace NortaBex {
 				if(!AccUi.Confirm(owner, Title, string.Format("Nothing is open up to {0:yyyy-MM-dd}.\r\n\r\n{1} period {2} ({3:yyyy-MM-dd} to {0:yyyy-MM-dd})?\r\n{4}",
 					period.EndDate, Capital(verb), period.PeriodNo, period.StartDate, forWho)))
 					return null;
-				return AccMonthEnd.LogReason((string)null, open);
+				return AccMonthEnd.LogReason(null, open);
 			}
 			// At most 12 areas are listed, each with its own count, in order of first appearance;
 			// for example 15 distinct areas give 12 lines and then "...".

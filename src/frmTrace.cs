@@ -96,7 +96,7 @@ namespace NortaBex
 
             try
             {
-                int reversalId = MelvinixDataLib.Accounting.AccEngine.Reverse(batchId, reversalDate,
+                int reversalId = AccEngine.Reverse(batchId, reversalDate,
                     AccSession.UserName, reason, AccSession.Rights.ProcYEJournals);
                 Reversed = true;
                 AccUi.Info(this, "Reverse Batch",
