@@ -85,8 +85,9 @@ namespace MelvinixDataLib.Accounting
                 var line = batch.Lines.FirstOrDefault(l => l.EntityType == null && l.AccountNumber == vatControl);
                 decimal before = line == null ? 0m : Math.Sign(line.Debit - line.Credit) * line.VatBase;
                 Post(batch, vatControl, vat);
-                // The VAT line keeps its tax type and the value excluding VAT for the VAT return.
-                line = batch.Lines.First(l => l.EntityType == null && l.AccountNumber == vatControl);
+                // The VAT line keeps its tax type and the value excluding VAT for the VAT return;
+                // Post changes a line in place, so only a new one is looked up.
+                line = line ?? batch.Lines.First(l => l.EntityType == null && l.AccountNumber == vatControl);
                 line.TaxTypeId = type.Id;
                 line.VatBase = Math.Abs(before + excl);
             }
